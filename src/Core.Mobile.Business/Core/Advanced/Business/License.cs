@@ -1,0 +1,25 @@
+using Core.Mobile.Business.Constants;
+
+namespace Core.Mobile.Business
+{
+    /// <summary>
+    /// If enabled, this object enforces a restriction on the number of users.  This table is consulted when creating a new user to see if a user can be created in the system.
+    /// </summary>
+    public class License : BaseLicense, ILicense
+    {
+
+        public License() : base()
+        {
+        }
+
+        public License(string primaryKey) : base(primaryKey)
+        {
+        }
+
+        public License(License license) : base(license)
+        {
+        }
+
+    }
+
+}

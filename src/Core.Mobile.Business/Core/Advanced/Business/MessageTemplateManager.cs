@@ -1,0 +1,18 @@
+using Core.Mobile.Business.Constants;
+using Core.Mobile.Common;
+
+namespace Core.Mobile.Business
+{
+    /// <summary>
+    /// If messaging is employed, this object provides a template for messages which can be used within the system.  For example, a school nurse might assign a "bruise on left shin" text.  An "abscess" message template might be a prebuilt message the nurse could choose with prepopulated subject and body.
+    /// </summary>
+    public class MessageTemplateManager : BaseMessageTemplateManager
+    {
+
+        public MessageTemplateManager() : base()
+        {
+        }
+
+    }
+
+}

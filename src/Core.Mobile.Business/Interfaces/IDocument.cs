@@ -1,0 +1,115 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+    public interface IDocument
+    {
+        /// <summary>
+        /// The key for this record.
+        /// </summary>
+		string DocumentId { get; }
+
+        /// <summary>
+        /// The id that links (foreign key reference) this obect with other related objects.
+        /// </summary>
+		string Id { get; }
+
+        /// <summary>
+        /// The type of the document that this reference is representing: a type of Questionnaire, Instrument, Screen or Image.
+        /// </summary>
+		string DocumentTypeCd { get; set; }
+
+        /// <summary>
+        /// Reference to the content type code.  Examples include: PlainText, Xml, Json, Binary, Rtf, Mp3, Gif, Jpeg, Mp4, Txt
+        /// </summary>
+		string ContentTypeCd { get; set; }
+
+        /// <summary>
+        /// The name of the document being stored.
+        /// </summary>
+		string Name { get; set; }
+
+        /// <summary>
+        /// The path or storage location for this document.  This provides a way for
+/// external access to the referenced document.  In the case of database
+/// storage, this is left blank typically.
+        /// </summary>
+		string Path { get; set; }
+
+        /// <summary>
+        /// The size of the document on disk (in bytes).
+        /// </summary>
+		long? Size { get; set; }
+
+        /// <summary>
+        /// A secure hash value of the contents of this document.
+        /// </summary>
+		string HashValue { get; set; }
+
+        /// <summary>
+        /// Identifies when a record is active (true) or deleted (false).
+        /// </summary>
+		bool IsActive { get; set; }
+
+        /// <summary>
+        /// When this record was created in UTC.
+        /// </summary>
+		DateTime CreatedDtTm { get; set; }
+
+        /// <summary>
+        /// When this record was created in the timezone of the client (if available).
+        /// </summary>
+		DateTime? CreatedDtTmLocal { get; set; }
+
+        /// <summary>
+        /// The user or process that initiates the creation of this record.
+        /// </summary>
+		string CreatedId { get; set; }
+
+        /// <summary>
+        /// The last time a modification was made to this record in UTC.
+        /// </summary>
+		DateTime? ModifiedDtTm { get; set; }
+
+        /// <summary>
+        /// The last time a modification was made to this record in the timezone of the client (if available).
+        /// </summary>
+		DateTime? ModifiedDtTmLocal { get; set; }
+
+        /// <summary>
+        /// The user or process that creates the update to this record.
+        /// </summary>
+		string ModifiedId { get; set; }
+
+        /// <summary>
+        /// Custom tag attribute for this record
+        /// </summary>
+		string Tag { get; set; }
+
+        /// <summary>
+        /// A one way hash of all of the properties in this object, in alphabetical order.
+        /// This field is used to confirm if changes have been made to this object.
+        /// </summary>
+
+		string RowHash { get; set; }
+
+        /// <summary>
+        /// A reference to who or what component system or sub-system created
+/// the RowHash value.  This is helpful during integration to ensure
+/// that you are comparing the same hash types.
+        /// </summary>
+		string RowHashProviderId { get; set; }
+
+        /// <summary>
+        /// Denotes whether or not this data record should be considered a factory installed
+/// record or not.  Some records are required as part of the factory installation
+/// and/or upgrade process and this field should be set to true.
+        /// </summary>
+		bool IsSystemDefined { get; set; }
+
+        /// <summary>
+        /// Indicates whether or not this record is considered to need to be saved or archived.
+        /// </summary>
+		bool IsDirty { get; set; }
+    }
+}

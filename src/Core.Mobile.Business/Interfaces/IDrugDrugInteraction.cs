@@ -1,0 +1,118 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+    public interface IDrugDrugInteraction
+    {
+        /// <summary>
+        /// The key for this record.
+        /// </summary>
+		string DrugDrugInteractionId { get; }
+
+        /// <summary>
+        /// The id that links (foreign key reference) this obect with other related objects.
+        /// </summary>
+		string Id { get; }
+
+        /// <summary>
+        /// The Trial foreign key reference
+        /// </summary>
+		string TrialId { get; set; }
+
+        /// <summary>
+        /// Foreign key reference to the code value table that defines a set of values that are of the type Drug Drug Interaction Category.
+        /// </summary>
+		string StatusCd { get; set; }
+
+        /// <summary>
+        /// Used to identify the drug name
+        /// </summary>
+		string DrugName { get; set; }
+
+        /// <summary>
+        /// Foreign key reference to the code value table that defines a set of values that belong to the Drug Drug Interaction Category.
+        /// </summary>
+		string DrugDrugInteractionCategoryCd { get; set; }
+
+        /// <summary>
+        /// Foreign key reference to the code value table that defines a set of values that belong to the Adverse Event Category, Adverse Event, or Concomitant Meds Category.
+        /// </summary>
+		string AdverseEventCategoryCd { get; set; }
+
+        /// <summary>
+        /// Foreign key to code value table
+        /// </summary>
+		string AdverseEventCd { get; set; }
+
+        /// <summary>
+        /// Foreign key reference to the code value table that defines a set of values that belong to the Concomitant Meds Category.
+        /// </summary>
+		string ConcomitantMedsCategoryCd { get; set; }
+
+        /// <summary>
+        /// Used to define the interaction description
+        /// </summary>
+		string InteractionDescription { get; set; }
+
+        /// <summary>
+        /// Identifies when a record is active (true) or deleted (false).
+        /// </summary>
+		bool IsActive { get; set; }
+
+        /// <summary>
+        /// When this record was created in UTC.
+        /// </summary>
+		DateTime CreatedDtTm { get; set; }
+
+        /// <summary>
+        /// When this record was created in the timezone of the client (if available).
+        /// </summary>
+		DateTime? CreatedDtTmLocal { get; set; }
+
+        /// <summary>
+        /// The user or process that initiates the creation of this record.
+        /// </summary>
+		string CreatedId { get; set; }
+
+        /// <summary>
+        /// The last time a modification was made to this record in UTC.
+        /// </summary>
+		DateTime? ModifiedDtTm { get; set; }
+
+        /// <summary>
+        /// The last time a modification was made to this record in the timezone of the client (if available).
+        /// </summary>
+		DateTime? ModifiedDtTmLocal { get; set; }
+
+        /// <summary>
+        /// The user or process that creates the update to this record.
+        /// </summary>
+		string ModifiedId { get; set; }
+
+        /// <summary>
+        /// A one way hash of all of the properties in this object, in alphabetical order.
+        /// This field is used to confirm if changes have been made to this object.
+        /// </summary>
+
+		string RowHash { get; set; }
+
+        /// <summary>
+        /// A reference to who or what component system or sub-system created
+/// the RowHash value.  This is helpful during integration to ensure
+/// that you are comparing the same hash types.
+        /// </summary>
+		string RowHashProviderId { get; set; }
+
+        /// <summary>
+        /// Denotes whether or not this data record should be considered a factory installed
+/// record or not.  Some records are required as part of the factory installation
+/// and/or upgrade process and this field should be set to true.
+        /// </summary>
+		bool IsSystemDefined { get; set; }
+
+        /// <summary>
+        /// Indicates whether or not this record is considered to need to be saved or archived.
+        /// </summary>
+		bool IsDirty { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+    public interface IApplicationGroup
+    {
+        string ApplicationGroupId { get; }
+        string Id { get; }
+
+        string ApplicationId { get; set; }
+        string GroupId { get; set; }
+
+        bool IsActive { get; set; }
+        DateTime CreatedDtTm { get; set; }
+        DateTime? CreatedDtTmLocal { get; set; }
+        string CreatedId { get; set; }
+
+        DateTime? ModifiedDtTm { get; set; }
+        DateTime? ModifiedDtTmLocal { get; set; }
+        string ModifiedId { get; set; }
+
+        string RowHash { get; set; }
+        string RowHashProviderId { get; set; }
+        bool IsSystemDefined { get; set; }
+    }
+}

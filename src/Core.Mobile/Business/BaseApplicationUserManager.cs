@@ -1,0 +1,78 @@
+using System;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using SQLite;
+
+namespace Core.Mobile.Business
+{
+    using Common;
+
+    /// <summary>
+    /// Defines the Application ApplicationUser Entity Framework for this view.
+    /// </summary>
+    public class BaseApplicationUserManager : BaseEntityManager
+    {
+        #region Constants
+        /// <summary>
+        /// Gets the default view inclusive sql for read.
+        /// </summary>
+        private static readonly string DEFAULT_READ_QUERY = "SELECT * FROM 'ApplicationUser' ";
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Creates all the given entities from the given list.
+        /// </summary>
+        /// <returns>The task represents the result of concurrent operation for creating all entities.</returns>
+        public async Task<bool> CreateAll(List<ApplicationUser> entities, CoreDatabase coreDatabase)
+        {
+            return await base.CreateAll<ApplicationUser>(entities, coreDatabase);
+        }
+
+        /// <summary>
+        /// Updates all the given entities from the given list.
+        /// </summary>
+        /// <returns>The task represents the result of concurrent operation for updating all entities.</returns>
+        public async Task<bool> UpdateAll(List<ApplicationUser> entities, CoreDatabase coreDatabase)
+        {
+            return await base.UpdateAll<ApplicationUser>(entities, coreDatabase);
+        }
+
+        /// <summary>
+        /// Reads all the entities from the database based on the DEFAULT_READ_QUERY.
+        /// </summary>
+        /// <returns>The task represents the result of concurrent operation for reading all entities.</returns>
+        public async Task<List<ApplicationUser>> ReadAll()
+        {
+            var query = DEFAULT_READ_QUERY;
+
+            return await base.ReadAll<ApplicationUser>(query);
+        }
+
+        /// <summary>
+        /// Reads all the entities from the database based on the given sql.
+        /// </summary>
+        /// <param name="query">The Sql Query for reading all the entities.</param>
+        public async Task<List<ApplicationUser>> ReadAll(string query)
+        {
+            return await base.ReadAll<ApplicationUser>(query);
+        }
+
+        /// <summary>
+        /// Reads all the entities from the database based on the given sql.
+        /// </summary>
+        /// <param name="query">The Sql Query for reading all the entities.</param>
+        /// <param name="coreDatabase">The database to read the the records from.</param>
+        public async Task<List<ApplicationUser>> ReadAll(string query, CoreDatabase coreDatabase)
+        {
+            return await base.ReadAll<ApplicationUser>(query, coreDatabase);
+        }
+
+        public async Task<List<ApplicationUser>> ReadAll(AsyncTableQuery<ApplicationUser> query)
+        {
+            return await query.ToListAsync();
+        }
+    }
+    #endregion
+}

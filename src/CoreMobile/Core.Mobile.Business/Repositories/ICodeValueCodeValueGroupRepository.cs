@@ -1,0 +1,22 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface ICodeValueCodeValueGroup
+	{
+  		string CodeValueCodeValueGroupId { get; }
+		string Id { get; }
+		string CodeValueGroupId { get; set; }
+		string CodeValueId { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		String CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		String ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+  }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface IContactGroup
+	{
+  		string ContactGroupId { get; }
+		string Id { get; }
+		string ContactId { get; set; }
+		string GroupId { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		String CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		String ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+		bool IsDirty { get; set; }
+  }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface IContact
+	{
+		string ContactId { get; }
+		string Id { get; }
+		string ContactTypeCd { get; set; }
+		string PrimaryLicenseNumber { get; set; }
+    
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		String CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		String ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+		bool IsDirty { get; set; }
+  }
+}

@@ -1,0 +1,25 @@
+namespace Core.Mobile.Business
+{
+    using System;
+
+    public interface ILicense
+    {
+        string LicenseId { get; }
+        string Id { get; }
+        string ParticipantId { get; set; }
+        string LicenseTypeCd { get; set; }
+        string LicenseNumber { get; set; }
+        bool IsPrimary { get; set; }
+        bool IsActive { get; set; }
+        DateTime CreatedDtTm { get; set; }
+        DateTime? CreatedDtTmLocal { get; set; }
+        string CreatedId { get; set; }
+        DateTime? ModifiedDtTm { get; set; }
+        DateTime? ModifiedDtTmLocal { get; set; }
+        string ModifiedId { get; set; }
+        string RowHash { get; set; }
+        string RowHashProviderId { get; set; }
+        bool IsSystemDefined { get; set; }
+        bool IsDirty { get; set; }
+    }
+}

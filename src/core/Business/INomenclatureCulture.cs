@@ -1,0 +1,24 @@
+namespace Core.Mobile.Business
+{
+    using System;
+
+    public interface INomenclatureCulture
+    {
+        string NomenclatureCultureId { get; }
+        string Id { get; }
+        string NomenclatureId { get; set; }
+        string CultureId { get; set; }
+        bool IsDefault { get; set; }
+        bool IsActive { get; set; }
+        DateTime CreatedDtTm { get; set; }
+        DateTime? CreatedDtTmLocal { get; set; }
+        string CreatedId { get; set; }
+        DateTime? ModifiedDtTm { get; set; }
+        DateTime? ModifiedDtTmLocal { get; set; }
+        string ModifiedId { get; set; }
+        string RowHash { get; set; }
+        string RowHashProviderId { get; set; }
+        bool IsSystemDefined { get; set; }
+        bool IsDirty { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface IRolePermission
+	{
+		string RolePermissionId { get; }
+		string Id { get; }
+		string RoleId { get; set; }
+		string PermissionCd { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		string CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		string ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface ISampleRequest
+	{
+		string SampleRequestId { get; }
+		string Id { get; }
+		string SampleRequestStatusCd { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		string CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		string ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+		bool IsDirty { get; set; }
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface IShareRequestItemEntityShareableContent
+	{
+		string ShareRequestItemEntityShareableContentId { get; }
+		string Id { get; }
+		string ShareRequestItemId { get; set; }
+		string EntityShareableContentId { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		string CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		string ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+		bool IsDirty { get; set; }
+	}
+}

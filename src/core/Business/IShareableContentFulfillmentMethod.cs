@@ -1,0 +1,24 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface IShareableContentFulfillmentMethod
+	{
+		string ShareableContentFulfillmentMethodId { get; }
+		string Id { get; }
+		string ShareableContentId { get; set; }
+		string FulfillmentMethodCd { get; set; }
+		string MessageTemplateId { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		string CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		string ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+		bool IsDirty { get; set; }
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace Core.Mobile.Business
+{
+	public interface ITrial
+	{
+		string TrialId { get; }
+		string Id { get; }
+		string TrialNameResourceCd { get; set; }
+		string ProductId { get; set; }
+		string ContentPresentationId { get; set; }
+		bool IsActive { get; set; }
+		DateTime CreatedDtTm { get; set; }
+		DateTime? CreatedDtTmLocal { get; set; }
+		string CreatedId { get; set; }
+		DateTime? ModifiedDtTm { get; set; }
+		DateTime? ModifiedDtTmLocal { get; set; }
+		string ModifiedId { get; set; }
+		string RowHash { get; set; }
+		string RowHashProviderId { get; set; }
+		bool IsSystemDefined { get; set; }
+		bool IsDirty { get; set; }
+	}
+}
