@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Core.Mobile.Common.Logger;
 using SQLite;
-using Core.Mobile.Common.ExceptionHandler;
 using Core.Mobile.Common;
-using static Core.Mobile.Common.Utilities.CRUD;
 
 namespace Core.Mobile.Business
 {

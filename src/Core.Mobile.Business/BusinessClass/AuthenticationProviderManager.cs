@@ -17,7 +17,7 @@ namespace Core.Mobile.Business
 
         public static async Task<AuthenticationProvider> GetStandardAuthProvider()
         {
-            string selectBy = $"SELECT * FROM AuthenticationProvider WHERE active_ind = 1 AND authentication_provider_type_id = '{Constants.AUTH_TYPE_STANDARD}'";
+            string selectBy = $"SELECT * FROM AuthenticationProvider WHERE active_ind = 1 AND authentication_provider_type_id = '{Common.Constants.AUTH_TYPE_STANDARD}'";
             List<AuthenticationProvider> searchResults = await new AuthenticationProviderManager().ReadAll(selectBy);
             return searchResults?.FirstOrDefault();
         }

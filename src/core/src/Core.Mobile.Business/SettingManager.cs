@@ -1,5 +1,6 @@
 using System;
 using Core.Mobile.Common;
+using Core.Mobile.Business.Constants;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
@@ -167,8 +168,8 @@ namespace Core.Mobile.Business
 			var environmentUrl = await GetRestEnvironmentServiceUrl();
 
 			return  environmentUrl != null ? string.Format("{0}{1}/{2}/{3}/{4}", 
-			                                               environmentUrl, Constants.SERVICE_DOWNLOAD_SERVICE, 
-			                                               Constants.METHOD_DOWNLOAD_SERVICE_OPERATION, 
+			                                               environmentUrl, Common.Constants.SERVICE_DOWNLOAD_SERVICE, 
+			                                               Common.Constants.METHOD_DOWNLOAD_SERVICE_OPERATION, 
 			                                               downloadId, securityToken) : null;
 		}
 
@@ -191,7 +192,7 @@ namespace Core.Mobile.Business
 		public static async Task<Double> getSessionTimeoutInterval()
 		{
 			return GetDoubleFromSetting(await GetSettingByCode(Setting.SESSION_TIMEOUT_INTERVAL),
-			                            Constants.VALUE_SESSION_LOGOUT_TIME);
+			                            Common.Constants.VALUE_SESSION_LOGOUT_TIME);
 
 		}
 
@@ -203,7 +204,7 @@ namespace Core.Mobile.Business
 		public static async Task<Double> GetPresentationLibraryRefreshInterval()
 		{
 			return GetDoubleFromSetting(await GetSettingByCode(SettingType.PRESENTATION_LIBRARY_REFRESH_INTERVAL),
-			                            Constants.VALUE_PRES_LIBRARY_REFRESH_TIME);
+			                            Common.Constants.VALUE_PRES_LIBRARY_REFRESH_TIME);
 		}
 
 		/// <summary>
@@ -213,7 +214,7 @@ namespace Core.Mobile.Business
 		/// <param name="time">Time. in milliseconds assume local datetime</param>
 		public static async Task<Boolean> IsPresentationLibraryDownloadableFromDate(long time)
 		{
-			if (time == Constants.INVALID_SYNC_DATE)
+			if (time == Common.Constants.INVALID_SYNC_DATE)
 			{
 				return true;
 			}
@@ -439,7 +440,7 @@ namespace Core.Mobile.Business
 		/// <returns>The background sync user inactivity interval.</returns>
 		public static async Task<Double> GetBackgroundSyncUserInactivityInterval()
 		{
-			var interval = Constants.VALUE_DEFAULT_BG_SYNC_USER_INACTIVITY_TIME;
+			var interval = Common.Constants.VALUE_DEFAULT_BG_SYNC_USER_INACTIVITY_TIME;
 
 			var setting = await GetSettingByCode(Setting.BACKGROUND_SYNC_USER_INACTIVITY_INTERVAL);
 			if (VerifySetting(setting))
@@ -460,7 +461,7 @@ namespace Core.Mobile.Business
 		/// <returns>The background sync interval.</returns>
 		public static async Task<Double> GetBackgroundSyncInterval()
 		{
-			var interval = Constants.VALUE_DEFAULT_BG_SYNC_TIME;
+			var interval = Common.Constants.VALUE_DEFAULT_BG_SYNC_TIME;
 
 			var setting = await GetSettingByCode(Setting.BACKGROUND_SYNC_INTERVAL);
 			if (VerifySetting(setting))
