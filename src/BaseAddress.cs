@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
         }
 
 
+        [PrimaryKey]
         [Column("address_id")]
         public virtual string AddressId { get; set; }
 

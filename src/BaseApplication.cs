@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
         }
 
 
+        [PrimaryKey]
         [Column("application_id")]
         public virtual string ApplicationId { get; set; }
 

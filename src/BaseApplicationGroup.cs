@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
         }
 
 
+        [PrimaryKey]
         [Column("application_group_id")]
         public virtual string ApplicationGroupId { get; set; }
 

@@ -72,6 +72,7 @@ namespace Core.Mobile.Business
  	 	/// Gets or sets the ApplicationHostHeaderId property. This property corresponds to the 
         /// "Application_host_header_id" field in the "ApplicationHostHeader" table.
  	 	/// </summary>
+ 	 	[PrimaryKey]
  	 	[Column("application_host_header_id")]
         public virtual string ApplicationHostHeaderId
         {

@@ -72,6 +72,7 @@ namespace Core.Mobile.Business
  	 	/// Gets or sets the ApplicationNomenclatureId property. This property corresponds to the 
         /// "Application_nomenclature_id" field in the "ApplicationNomenclature" table.
  	 	/// </summary>
+ 	 	[PrimaryKey]
  	 	[Column("application_nomenclature_id")]
         public virtual string ApplicationNomenclatureId
         {

@@ -72,6 +72,7 @@ namespace Core.Mobile.Business
  	 	/// Gets or sets the ApplicationNomenclatureCultureId property. This property corresponds to the 
         /// "Application_nomenclature_culture_id" field in the "ApplicationNomenclatureCulture" table.
  	 	/// </summary>
+ 	 	[PrimaryKey]
  	 	[Column("application_nomenclature_culture_id")]
         public virtual string ApplicationNomenclatureCultureId
         {

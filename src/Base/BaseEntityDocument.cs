@@ -69,6 +69,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Column for EntityDocumentId.
 		/// </summary>
+		[PrimaryKey]
 		[Column("entity_document_id")]
 		virtual public string EntityDocumentId
 		{

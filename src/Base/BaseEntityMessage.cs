@@ -69,6 +69,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Column for EntityMessageId.
 		/// </summary>
+		[PrimaryKey]
 		[Column("entity_message_id")]
 		virtual public string EntityMessageId
 		{

@@ -69,6 +69,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Column for EntityPropertyId.
 		/// </summary>
+		[PrimaryKey]
 		[Column("entity_property_id")]
 		virtual public string EntityPropertyId
 		{

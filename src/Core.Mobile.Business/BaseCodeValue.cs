@@ -47,6 +47,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("code_value_id")]
         public virtual string CodeValueId { get; set; }
 

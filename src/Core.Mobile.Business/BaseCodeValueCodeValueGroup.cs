@@ -47,6 +47,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("code_value_code_value_group_id")]
         public virtual string CodeValueCodeValueGroupId { get; set; }
 

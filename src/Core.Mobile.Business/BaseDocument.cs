@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
 				return this.DocumentId;
 			}
 		}
+		[PrimaryKey]
 		[Column("document_id")]
 		public virtual string DocumentId { get; set; }
 		[Column("document_type_cd")]

@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
 				return this.DocumentDocumentId;
 			}
 		}
+		[PrimaryKey]
 		[Column("document_document_id")]
 		public virtual string DocumentDocumentId { get; set; }
 		[Column("parent_document_id")]

@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
 				return this.DrugDrugInteractionId;
 			}
 		}
+		[PrimaryKey]
 		[Column("drug_drug_interaction_id")]
 		public virtual string DrugDrugInteractionId { get; set; }
         [Column("trial_id")]

@@ -54,6 +54,7 @@ namespace Core.Mobile.Business
 
         /// <summary>Get/Set valuefor GroupId.- 
         /// </summary>
+        [PrimaryKey]
         [Column("group_id")]
         public virtual System.String GroupId { get; set; }
 
@@ -179,7 +180,7 @@ namespace Core.Mobile.Business
         {
             List<Group> results =
                 await coreDatabase.AsyncConnection.QueryAsync<Group>(
-                    @"Select * from Group g where g.group_id = ?", groupId);
+                    @"Select * from 'Group' g where g.group_id = ?", groupId);
             if (results != null && results.Count() > 0)
             {
                 Group group = results.FirstOrDefault();

@@ -54,6 +54,7 @@ namespace Core.Mobile.Business
 
         /// <summary>Get/Set valuefor GroupGroupId.- 
         /// </summary>
+        [PrimaryKey]
         [Column("group_group_id")]
         public virtual System.String GroupGroupId { get; set; }
 

@@ -54,6 +54,7 @@ namespace Core.Mobile.Business
 
         /// <summary>Get/Set valuefor GroupReportId.- 
         /// </summary>
+        [PrimaryKey]
         [Column("group_report_id")]
         public virtual System.String GroupReportId { get; set; }
 

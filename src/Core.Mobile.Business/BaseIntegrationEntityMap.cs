@@ -14,6 +14,7 @@ public BaseIntegrationEntityMap(IntegrationEntityMap integrationEntityMap) { Cle
 #region Properties
 [Ignore] protected virtual string PrimaryKey { get { return IntegrationEntityMapId; } }
 [Ignore] public virtual string Id { get { return IntegrationEntityMapId; } }
+[PrimaryKey]
 [Column("integration_entity_map_id")] public virtual string IntegrationEntityMapId { get; set; }
 [Column("entity_type_cd")] public virtual string EntityTypeCd { get; set; }
 [Column("entity_id")] public virtual string EntityId { get; set; }

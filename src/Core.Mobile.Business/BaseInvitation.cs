@@ -14,6 +14,7 @@ public BaseInvitation(Invitation invitation) { Clear(); Initialize(invitation); 
 #region Properties
 [Ignore] protected virtual string PrimaryKey { get { return InvitationId; } }
 [Ignore] public virtual string Id { get { return InvitationId; } }
+[PrimaryKey]
 [Column("invitation_id")] public virtual string InvitationId { get; set; }
 [Column("invitation_status_cd")] public virtual string InvitationStatusCd { get; set; }
 [Column("application_id")] public virtual string ApplicationId { get; set; }

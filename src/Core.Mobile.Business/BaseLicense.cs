@@ -14,6 +14,7 @@ public BaseLicense(License license) { Clear(); Initialize(license); }
 #region Properties
 [Ignore] protected virtual string PrimaryKey { get { return LicenseId; } }
 [Ignore] public virtual string Id { get { return LicenseId; } }
+[PrimaryKey]
 [Column("license_id")] public virtual string LicenseId { get; set; }
 [Column("participant_id")] public virtual string ParticipantId { get; set; }
 [Column("license_type_cd")] public virtual string LicenseTypeCd { get; set; }

@@ -38,6 +38,7 @@ namespace Core.Mobile.Business
 		#endregion
 
 		#region ICoreBusinessObject
+		[PrimaryKey]
 		[Column("machine_application_id")]
 		public virtual string MachineApplicationId { get; set; }
 

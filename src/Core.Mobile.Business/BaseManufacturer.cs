@@ -38,6 +38,7 @@ namespace Core.Mobile.Business
 		#endregion
 
 		#region ICoreBusinessObject
+		[PrimaryKey]
 		[Column("manufacturer_id")]
 		public virtual string ManufacturerId { get; set; }
 

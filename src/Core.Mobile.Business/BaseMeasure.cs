@@ -64,6 +64,7 @@ namespace Core.Mobile.Business
 		///The MeasureID is the primary key for this table.
 		///<para>column:measure_id</para>
 		/// </summary>
+		[PrimaryKey]
 		[Column("measure_id")]public virtual string MeasureId
 		{ get; set; } 
 		

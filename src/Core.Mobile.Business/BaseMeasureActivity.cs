@@ -64,6 +64,7 @@ namespace Core.Mobile.Business
 		///The MeasureActivityID is the primary key for this table.
 		///<para>column:measure_activity_id</para>
 		/// </summary>
+		[PrimaryKey]
 		[Column("measure_activity_id")]public virtual string MeasureActivityId
 		{ get; set; } 
 		

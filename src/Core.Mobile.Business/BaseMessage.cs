@@ -64,6 +64,7 @@ namespace Core.Mobile.Business
 		///The message_id is used to uniquely identify a record in this table.
 		///<para>column:message_id</para>
 		/// </summary>
+		[PrimaryKey]
 		[Column("message_id")]public virtual string MessageId
 		{ get; set; } 
 		

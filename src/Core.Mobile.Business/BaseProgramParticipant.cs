@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
 			get { return this.ProgramParticipantId; }
 		}
 
+		[PrimaryKey]
 		[Column("program_participant_id")]
 		public virtual string ProgramParticipantId { get; set; }
 

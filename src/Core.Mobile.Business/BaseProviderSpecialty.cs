@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
 			get { return this.ProviderSpecialtyId; }
 		}
 
+		[PrimaryKey]
 		[Column("provider_specialty_id")]
 		public virtual string ProviderSpecialtyId { get; set; }
 

@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
 			get { return this.ReminderId; }
 		}
 
+		[PrimaryKey]
 		[Column("reminder_id")]
 		public virtual string ReminderId { get; set; }
 

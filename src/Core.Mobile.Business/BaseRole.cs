@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
 			get { return RoleId; }
 		}
 
+		[PrimaryKey]
 		[Column("role_id")]
 		public virtual string RoleId { get; set; }
 

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
 			get { return RolePermissionId; }
 		}
 
+		[PrimaryKey]
 		[Column("role_permission_id")]
 		public virtual string RolePermissionId { get; set; }
 

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
 			get { return SampleId; }
 		}
 
+		[PrimaryKey]
 		[Column("sample_id")]
 		public virtual string SampleId { get; set; }
 

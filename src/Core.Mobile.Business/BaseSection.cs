@@ -37,6 +37,7 @@ namespace Core.Mobile.Business
         }
 
         
+        [PrimaryKey]
         [Column("section_id")]
         public virtual string SectionId { get; set; } 
         

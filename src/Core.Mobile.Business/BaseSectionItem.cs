@@ -37,6 +37,7 @@ namespace Core.Mobile.Business
         }
 
         
+        [PrimaryKey]
         [Column("section_item_id")]
         public virtual string SectionItemId { get; set; } 
         

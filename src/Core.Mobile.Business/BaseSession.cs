@@ -37,6 +37,7 @@ namespace Core.Mobile.Business
         }
 
         
+        [PrimaryKey]
         [Column("session_id")]
         public virtual string SessionId { get; set; } 
         

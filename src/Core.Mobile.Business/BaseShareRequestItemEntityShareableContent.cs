@@ -53,6 +53,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("share_request_item_entity_shareable_content_id")]
         public virtual string ShareRequestItemEntityShareableContentId { get; set; }
 

@@ -53,6 +53,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("slide_id")]
         public virtual string SlideId { get; set; }
 

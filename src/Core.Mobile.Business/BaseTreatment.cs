@@ -34,6 +34,7 @@ namespace Core.Mobile.Business
 		[Ignore]
 		public virtual string Id => TreatmentId;
 		
+		[PrimaryKey]
 		[Column("treatment_id")]
 		public virtual string TreatmentId{ get; set; }
 		

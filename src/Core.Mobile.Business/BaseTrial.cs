@@ -34,6 +34,7 @@ namespace Core.Mobile.Business
 		[Ignore]
 		public virtual string Id => TrialId;
 		
+		[PrimaryKey]
 		[Column("trial_id")]
 		public virtual string TrialId{ get; set; }
 		

@@ -34,6 +34,7 @@ namespace Core.Mobile.Business
 		[Ignore]
 		public virtual string Id => UserId;
 		
+		[PrimaryKey]
 		[Column("user_id")]
 		public virtual string UserId{ get; set; }
 		

@@ -56,6 +56,7 @@ namespace Core.Mobile.Business
         * This value will be auto-populated with a new identifier upon save.
         * This value should also map to: ModelService.ModelId
         */
+        [SQLite.PrimaryKey]
         [SQLite.Column("nomenclature_id")]
         public virtual string NomenclatureId { get; set; }
 

@@ -10,7 +10,7 @@ namespace Core.Mobile.Business.Tests
     public class EntityManagerTests
     {
         [Fact]
-        public async Task CreateAllThenReadAllByQueryAndByTable()
+        public async Task CreateAllReadAllAndUpdateAll()
         {
             var database = DBManager.GetDefaultDatabase();
             var manager = new AddressManager();
@@ -28,6 +28,12 @@ namespace Core.Mobile.Business.Tests
 
             var byTable = await manager.ReadAll(database.AsyncConnection.Table<Address>().Where(a => a.AddressId == first.AddressId));
             Assert.Equal("Lyon", Assert.Single(byTable).City);
+
+            first.City = "Nantes";
+            second.City = "Braga";
+            Assert.True(await manager.UpdateAll(new List<Address> { first, second }, database));
+            var updated = await manager.ReadAll($"SELECT * FROM Address WHERE address_id IN ('{first.AddressId}', '{second.AddressId}') ORDER BY city", database);
+            Assert.Equal(new[] { "Braga", "Nantes" }, updated.Select(a => a.City));
         }
     }
 }

@@ -49,6 +49,7 @@ namespace Core.Mobile.Business
             get { return this.BookmarkId; }
         }
 
+        [PrimaryKey]
         [Column("bookmark_id")]
         public virtual string BookmarkId { get; set; }
 

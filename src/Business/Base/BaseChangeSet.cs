@@ -49,6 +49,7 @@ namespace Core.Mobile.Business
             get { return this.ChangeSetId; }
         }
 
+        [PrimaryKey]
         [Column("change_set_id")]
         public virtual string ChangeSetId { get; set; }
 

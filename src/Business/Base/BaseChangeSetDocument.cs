@@ -49,6 +49,7 @@ namespace Core.Mobile.Business
             get { return this.ChangeSetDocumentId; }
         }
 
+        [PrimaryKey]
         [Column("change_set_document_id")]
         public virtual string ChangeSetDocumentId { get; set; }
 

@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Gets or sets client_id.
 		/// </summary>
+ 		[PrimaryKey]
  		[Column("client_id")] 
 		public virtual string ClientId  { get; set; }
 

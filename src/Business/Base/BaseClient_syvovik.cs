@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Gets or sets client_syvovik_id.
 		/// </summary>
+ 		[PrimaryKey]
  		[Column("client_syvovik_id")] 
 		public virtual string ClientSyvovikId  { get; set; }
 

@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Gets or sets code_set_id.
 		/// </summary>
+ 		[PrimaryKey]
  		[Column("code_set_id")] 
 		public virtual string CodeSetId  { get; set; }
 

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
                 return this.CodeValueGroupId;
             }
         }
+        [PrimaryKey]
         [Column("code_value_group_id")]
         public virtual string CodeValueGroupId { get; set; }
         [Column("code_set_id")]

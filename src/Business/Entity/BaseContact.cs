@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
                 return this.ContactId;
             }
         }
+        [PrimaryKey]
         [Column("contact_id")]
         public virtual string ContactId { get; set; }
         [Column("contact_type_cd")]

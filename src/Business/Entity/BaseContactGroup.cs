@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
                 return this.ContactGroupId;
             }
         }
+        [PrimaryKey]
         [Column("contact_group_id")]
         public virtual string ContactGroupId { get; set; }
         [Column("contact_id")]

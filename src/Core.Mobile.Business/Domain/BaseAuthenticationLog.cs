@@ -60,6 +60,7 @@ namespace Core.Mobile.Business
 		}
 
 		/// <summary><strong>Primary Key!</strong> <strong>Database:</strong> SQLite <strong>Table:</strong> AuthenticationLog <strong>Column:</strong> authentication_log_id (TEXT) </summary>
+		[SQLite.PrimaryKey]
 		[SQLite.Column("authentication_log_id")]
 		virtual public String AuthenticationLogId
 		{

@@ -60,6 +60,7 @@ namespace Core.Mobile.Business
 		}
 
 		/// <summary><strong>Primary Key!</strong> <strong>Database:</strong> SQLite <strong>Table:</strong> AuthenticationProvider <strong>Column:</strong> authentication_provider_id (TEXT) </summary>
+		[SQLite.PrimaryKey]
 		[SQLite.Column("authentication_provider_id")]
 		virtual public String AuthenticationProviderId
 		{

@@ -60,6 +60,7 @@ namespace Core.Mobile.Business
 		}
 
 		/// <summary><strong>Primary Key!</strong> <strong>Database:</strong> SQLite <strong>Table:</strong> AuthenticationProviderType <strong>Column:</strong> authentication_provider_type_id (TEXT) </summary>
+		[SQLite.PrimaryKey]
 		[SQLite.Column("authentication_provider_type_id")]
 		virtual public String AuthenticationProviderTypeId
 		{

@@ -32,6 +32,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => DataPromotionId;
 
+		[PrimaryKey]
 		[Column("data_promotion_id")]
 		public virtual string DataPromotionId { get; set; }
 		[Column("name")]

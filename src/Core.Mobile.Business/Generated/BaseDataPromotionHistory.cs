@@ -32,6 +32,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => DataPromotionHistoryId;
 
+		[PrimaryKey]
 		[Column("data_promotion_history_id")]
 		public virtual string DataPromotionHistoryId { get; set; }
 		[Column("data_promotion_id")]

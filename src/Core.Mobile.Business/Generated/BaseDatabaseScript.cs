@@ -32,6 +32,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => DatabaseScriptId;
 
+		[PrimaryKey]
 		[Column("database_script_id")]
 		public virtual string DatabaseScriptId { get; set; }
 		[Column("database_id")]

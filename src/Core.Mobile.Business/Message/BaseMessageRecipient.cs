@@ -32,6 +32,7 @@ namespace Core.Mobile.Business
 
         [Ignore]
         public virtual string Id { get { return this.MessageRecipientId; } }
+        [PrimaryKey]
         [Column("message_recipient_id")]
         public virtual string MessageRecipientId
         {

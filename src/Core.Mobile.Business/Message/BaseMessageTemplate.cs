@@ -32,6 +32,7 @@ namespace Core.Mobile.Business
 
         [Ignore]
         public virtual string Id { get { return this.MessageTemplateId; } }
+        [PrimaryKey]
         [Column("message_template_id")]
         public virtual string MessageTemplateId
         {

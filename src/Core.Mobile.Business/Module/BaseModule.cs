@@ -32,6 +32,7 @@ namespace Core.Mobile.Business
 
         [Ignore]
         public virtual string Id { get { return this.ModuleId; } }
+        [PrimaryKey]
         [Column("module_id")]
         public virtual string ModuleId
         {

@@ -73,6 +73,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// The unique ID of this Presentation.  This is a random UUID.
 		/// </summary>
+		[PrimaryKey]
 		[Column("presentation_id")]
 		public virtual string PresentationId { get; set; }
 

@@ -70,6 +70,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// The unique ID of this Presentation Group.  This is a random UUID.
 		/// </summary>
+		[PrimaryKey]
 		[Column("presentation_group_id")]
 		public virtual string PresentationGroupId { get; set; }
 

@@ -44,6 +44,7 @@ namespace Core.Mobile.Business
             get { return RepresentativeId; }
         }
 
+        [PrimaryKey]
         [Column("representative_id")]
         public virtual string RepresentativeId { get; set; }
         [Column("active_ind")]

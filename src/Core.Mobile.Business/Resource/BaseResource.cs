@@ -44,6 +44,7 @@ namespace Core.Mobile.Business
             get { return ResourceId; }
         }
 
+        [PrimaryKey]
         [Column("resource_id")]
         public virtual string ResourceId { get; set; }
         [Column("slide_id")]

@@ -44,6 +44,7 @@ namespace Core.Mobile.Business
             get { return ResourceVersionId; }
         }
 
+        [PrimaryKey]
         [Column("resource_version_id")]
         public virtual string ResourceVersionId { get; set; }
         [Column("change_set_id")]

@@ -49,6 +49,7 @@ namespace Core.Mobile.Business
 			}
 		}
 
+		[PrimaryKey]
 		[Column(@"user_permission_id")]
 		public virtual string UserPermissionId { get; set; }
 

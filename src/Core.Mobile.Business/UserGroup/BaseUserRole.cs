@@ -49,6 +49,7 @@ namespace Core.Mobile.Business
 			}
 		}
 
+		[PrimaryKey]
 		[Column(@"user_role_id")]
 		public virtual string UserRoleId { get; set; }
 

@@ -73,6 +73,7 @@ namespace Core.Mobile.Business
         /// <summary>
         /// Gets or sets the ApplicationUserId property.
         /// </summary>
+        [PrimaryKey]
         [Column("application_user_id")]
         public virtual string ApplicationUserId
         {

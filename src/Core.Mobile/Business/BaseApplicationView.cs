@@ -73,6 +73,7 @@ namespace Core.Mobile.Business
         /// <summary>
         /// Gets or sets the ApplicationViewId property.
         /// </summary>
+        [PrimaryKey]
         [Column("application_view_id")]
         public virtual string ApplicationViewId
         {

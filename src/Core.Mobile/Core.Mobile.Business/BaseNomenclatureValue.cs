@@ -55,6 +55,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		///		NomenclatureValue ID
 		/// </summary>
+		[PrimaryKey]
 		[Column("nomenclature_value_id")]
 		public virtual string NomenclatureValueId
 		{

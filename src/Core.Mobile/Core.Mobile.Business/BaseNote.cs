@@ -55,6 +55,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		///		Note ID
 		/// </summary>
+		[PrimaryKey]
 		[Column("note_id")]
 		public virtual string NoteId
 		{

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
             get { return PresentationVersionId; }
         }
 
+        [SQLite.PrimaryKey]
         [SQLite.Column("presentation_version_id")]
         public virtual string PresentationVersionId { get; set; }
         [SQLite.Column("change_set_id")]

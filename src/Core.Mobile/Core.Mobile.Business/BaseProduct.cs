@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
             get { return ProductId; }
         }
 
+        [SQLite.PrimaryKey]
         [SQLite.Column("product_id")]
         public virtual string ProductId { get; set; }
         [SQLite.Column("name")]

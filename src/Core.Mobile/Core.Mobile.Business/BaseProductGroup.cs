@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
             get { return ProductGroupId; }
         }
 
+        [SQLite.PrimaryKey]
         [SQLite.Column("product_group_id")]
         public virtual string ProductGroupId { get; set; }
         [SQLite.Column("product_id")]

@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("participant_id")]
         public virtual string ParticipantId { get; set; }
 

@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("participant_share_request_item_status_id")]
         public virtual string ParticipantShareRequestItemStatusId { get; set; }
 

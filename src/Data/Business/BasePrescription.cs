@@ -41,6 +41,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("prescription_id")]
         public virtual string PrescriptionId { get; set; }
 

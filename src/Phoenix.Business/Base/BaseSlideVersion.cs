@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 
 		[Ignore]
 		public virtual string Id { get {return SlideVersionId;} }
+		[PrimaryKey]
 		[Column("slide_version_id")]
 		public virtual string SlideVersionId{ get; set; } 
 		[Column("change_set_id")]

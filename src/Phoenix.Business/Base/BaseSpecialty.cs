@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 
 		[Ignore]
 		public virtual string Id { get {return SpecialtyId;} }
+		[PrimaryKey]
 		[Column("specialty_id")]
 		public virtual string SpecialtyId{ get; set; } 
 		[Column("specialty_type_cd")]

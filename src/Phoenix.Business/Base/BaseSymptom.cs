@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 
 		[Ignore]
 		public virtual string Id { get {return SymptomId;} }
+		[PrimaryKey]
 		[Column("symptom_id")]
 		public virtual string SymptomId{ get; set; } 
 		[Column("appointment_id")]

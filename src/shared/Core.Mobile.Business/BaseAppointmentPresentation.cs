@@ -44,6 +44,7 @@ namespace Core.Mobile.Business
 				return AppointmentPresentationId;
 			}
 		}
+		[PrimaryKey]
 		[Column("appointment_presentation_id")]
 		public virtual string AppointmentPresentationId { get; set; }
 		[Column("appointment_id")]

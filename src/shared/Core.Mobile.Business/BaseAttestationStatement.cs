@@ -44,6 +44,7 @@ namespace Core.Mobile.Business
 				return AttestationStatementId;
 			}
 		}
+		[PrimaryKey]
 		[Column("attestation_statement_id")]
 		public virtual string AttestationStatementId { get; set; }
 		[Column("entity_type_cd")]

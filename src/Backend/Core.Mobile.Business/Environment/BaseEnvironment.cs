@@ -40,6 +40,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => this.EnvironmentId;
 
+        [PrimaryKey]
         [Column("environment_id")]
         public virtual string EnvironmentId
         {

@@ -40,6 +40,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => this.ExtensionGroupId;
 
+        [PrimaryKey]
         [Column("extension_group_id")]
         public virtual string ExtensionGroupId
         {

@@ -40,6 +40,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => this.FolderId;
 
+        [PrimaryKey]
         [Column("folder_id")]
         public virtual string FolderId
         {

@@ -40,6 +40,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => this.FolderGroupId;
 
+        [PrimaryKey]
         [Column("folder_group_id")]
         public virtual string FolderGroupId
         {

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
         /// <summary>
         ///  Gets or sets SampleLimitId 
         /// </summary>
+        [PrimaryKey]
         [Column("sample_limit_id")]
         public virtual string SampleLimitId { get; set; }
     

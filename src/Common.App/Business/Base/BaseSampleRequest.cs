@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
         /// <summary>
         ///  Gets or sets SampleRequestId 
         /// </summary>
+        [PrimaryKey]
         [Column("sample_request_id")]
         public virtual string SampleRequestId { get; set; }
     

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
         /// <summary>
         ///  Gets or sets SampleRequestItemId 
         /// </summary>
+        [PrimaryKey]
         [Column("sample_request_item_id")]
         public virtual string SampleRequestItemId { get; set; }
     

@@ -47,6 +47,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("user_agent_id")]
         public virtual string UserAgentId { get; set; }
 

@@ -47,6 +47,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("user_application_view_id")]
         public virtual string UserApplicationViewId { get; set; }
 

@@ -47,6 +47,7 @@ namespace Core.Mobile.Business
             }
         }
 
+        [PrimaryKey]
         [Column("user_group_id")]
         public virtual string UserGroupId { get; set; }
 

@@ -54,6 +54,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// property for sqllite column 'product_presentation_id'
 		/// </summary>
+		[PrimaryKey]
 		[Column("product_presentation_id")]
 		public virtual string ProductPresentationId { get; set; }
 

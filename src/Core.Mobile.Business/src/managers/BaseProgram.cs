@@ -54,6 +54,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// property for sqllite column 'program_id'
 		/// </summary>
+		[PrimaryKey]
 		[Column("program_id")]
 		public virtual string ProgramId { get; set; }
 

@@ -52,6 +52,7 @@ namespace Core.Mobile.Business
 				return this.AppointmentId;
 			}
 		}
+        [PrimaryKey]
         [Column("appointment_id")]
         public virtual String AppointmentId { get; set; }
         [Column("appointment_type_cd")]

@@ -52,6 +52,7 @@ namespace Core.Mobile.Business
 				return this.AppointmentContactId;
 			}
 		}
+        [PrimaryKey]
         [Column("appointment_contact_id")]
         public virtual String AppointmentContactId { get; set; }
         [Column("appointment_id")]

@@ -52,6 +52,7 @@ namespace Core.Mobile.Business
 				return this.AppointmentParticipantId;
 			}
 		}
+        [PrimaryKey]
         [Column("appointment_participant_id")]
         public virtual String AppointmentParticipantId { get; set; }
         [Column("appointment_id")]

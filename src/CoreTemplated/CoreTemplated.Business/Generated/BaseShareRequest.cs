@@ -31,6 +31,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => ShareRequestId;   
         
+        [PrimaryKey]
         [Column("share_request_id")]
 		public virtual string ShareRequestId
         {

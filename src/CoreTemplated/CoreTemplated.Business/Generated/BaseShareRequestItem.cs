@@ -31,6 +31,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => ShareRequestItemId;   
         
+        [PrimaryKey]
         [Column("share_request_item_id")]
 		public virtual string ShareRequestItemId
         {

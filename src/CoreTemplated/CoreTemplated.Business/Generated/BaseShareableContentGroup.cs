@@ -31,6 +31,7 @@ namespace Core.Mobile.Business
         [Ignore]
         public virtual string Id => ShareableContentGroupId;   
         
+        [PrimaryKey]
         [Column("shareable_content_group_id")]
 		public virtual string ShareableContentGroupId
         {

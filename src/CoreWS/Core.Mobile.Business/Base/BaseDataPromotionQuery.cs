@@ -42,6 +42,7 @@ namespace Core.Mobile.Business
 			/// <summary>
 			/// This maps to the 'data_promotion_query_id' column on the 'DataPromotionQuery' table in the database.
 			/// </summary>
+			[SQLite.PrimaryKey]
 			[SQLite.Column("data_promotion_query_id")]
 			public virtual string DataPromotionQueryId { get; set; }
 

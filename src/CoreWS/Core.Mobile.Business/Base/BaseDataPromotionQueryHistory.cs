@@ -42,6 +42,7 @@ namespace Core.Mobile.Business
 			/// <summary>
 			/// This maps to the 'data_promotion_query_history_id' column on the 'DataPromotionQueryHistory' table in the database.
 			/// </summary>
+			[SQLite.PrimaryKey]
 			[SQLite.Column("data_promotion_query_history_id")]
 			public virtual string DataPromotionQueryHistoryId { get; set; }
 

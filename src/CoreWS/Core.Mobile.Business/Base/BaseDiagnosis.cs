@@ -42,6 +42,7 @@ namespace Core.Mobile.Business
 			/// <summary>
 			/// This maps to the 'diagnosis_id' column on the 'Diagnosis' table in the database.
 			/// </summary>
+			[SQLite.PrimaryKey]
 			[SQLite.Column("diagnosis_id")]
 			public virtual string DiagnosisId { get; set; }
 

@@ -74,6 +74,7 @@ namespace Core.Mobile.Business
         ///
         ///  Objective-C type id is not supported. Mapped to NSString instead.
         /// </remarks>
+        [PrimaryKey]
         [Column("setting_id")]
         public virtual string SettingId { get; set; }
 

@@ -63,6 +63,7 @@ namespace Core.Mobile.Business
 		/// <summary>
 		/// Default property.
 		/// </summary>
+		[PrimaryKey]
 		[Column("fulfillment_request_participant_id")]
 		public virtual string FulfillmentRequestParticipantId
 		{

@@ -65,6 +65,7 @@ namespace Core.Mobile.Business
 			/// <summary>
         /// Gets/sets the email_address_id.
         /// </summary>
+		[PrimaryKey]
 		[Column ("email_address_id")]    				
         public virtual string EmailAddressId {get; set;}
 			

@@ -65,6 +65,7 @@ namespace Core.Mobile.Business
 			/// <summary>
         /// Gets/sets the entity_action_id.
         /// </summary>
+		[PrimaryKey]
 		[Column ("entity_action_id")]    				
         public virtual string EntityActionId {get; set;}
 			

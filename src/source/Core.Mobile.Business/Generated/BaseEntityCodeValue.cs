@@ -65,6 +65,7 @@ namespace Core.Mobile.Business
 			/// <summary>
         /// Gets/sets the entity_code_value_id.
         /// </summary>
+		[PrimaryKey]
 		[Column ("entity_code_value_id")]    				
         public virtual string EntityCodeValueId {get; set;}
 			

@@ -46,6 +46,7 @@ namespace  Core.Mobile.Business
 		/// <summary>
 		/// Gets or sets the drug drug interaction code value id.
 		/// </summary>
+		[PrimaryKey]
 		[Column("drug_drug_interaction_code_value_id")]
 		public virtual  string  DrugDrugInteractionCodeValueId   { get; set; }
 		/// <summary>

@@ -46,6 +46,7 @@ namespace  Core.Mobile.Business
 		/// <summary>
 		/// Gets or sets the drug drug interaction group id.
 		/// </summary>
+		[PrimaryKey]
 		[Column("drug_drug_interaction_group_id")]
 		public virtual  string  DrugDrugInteractionGroupId   { get; set; }
 		/// <summary>

@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 			/// <summary>
 			/// This property is the primary key of the Culture table.
 			///</summary>
+		[PrimaryKey]
 		[Column("culture_id")]
 		public virtual string	CultureId
 			{ get; set; }

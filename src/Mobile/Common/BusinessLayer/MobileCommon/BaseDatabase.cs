@@ -50,6 +50,7 @@ namespace Core.Mobile.Business
 			/// <summary>
 			/// This property is the primary key of the Database table.
 			///</summary>
+		[PrimaryKey]
 		[Column("database_id")]
 		public virtual string	DatabaseId
 			{ get; set; }

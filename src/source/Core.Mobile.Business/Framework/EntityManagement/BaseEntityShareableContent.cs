@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
 		[Ignore]
 		public virtual string Id { get { return EntityShareableContentId;} }
 
+		[PrimaryKey]
 		[Column ("entity_shareable_content_id")]
 		public virtual string EntityShareableContentId { get; set; }
 

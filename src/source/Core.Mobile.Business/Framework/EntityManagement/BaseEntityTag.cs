@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
 		[Ignore]
 		public virtual string Id { get { return EntityTagId;} }
 
+		[PrimaryKey]
 		[Column ("entity_tag_id")]
 		public virtual string EntityTagId { get; set; }
 

@@ -36,6 +36,7 @@ namespace Core.Mobile.Business
 		[Ignore]
 		public virtual string Id { get { return EntityTopicId;} }
 
+		[PrimaryKey]
 		[Column ("entity_topic_id")]
 		public virtual string EntityTopicId { get; set; }
 

@@ -48,6 +48,7 @@ namespace Core.Mobile.Business
 				}
 			}
 	
+    		[PrimaryKey]
     		[Column("application_presentation_id")]
 			public virtual string ApplicationPresentationId
 			{ get; set; }

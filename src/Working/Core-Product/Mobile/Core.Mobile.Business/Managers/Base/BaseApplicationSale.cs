@@ -48,6 +48,7 @@ namespace Core.Mobile.Business
 				}
 			}
 	
+    		[PrimaryKey]
     		[Column("application_sale_id")]
 			public virtual string ApplicationSaleId
 			{ get; set; }

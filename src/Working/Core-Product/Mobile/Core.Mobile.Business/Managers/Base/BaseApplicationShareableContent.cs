@@ -48,6 +48,7 @@ namespace Core.Mobile.Business
 				}
 			}
 	
+    		[PrimaryKey]
     		[Column("application_shareable_content_id")]
 			public virtual string ApplicationShareableContentId
 			{ get; set; }
