@@ -28,7 +28,7 @@ namespace Core.Mobile.Business
         public async Task<Presentation> StartupPresentation(CoreDatabase database)
         {
             StringBuilder selectStatement = new StringBuilder();
-            selectStatement.Append("select * from presentation p inner join setting s on s.value = p.presentation_id ");
+            selectStatement.Append("select p.* from presentation p inner join setting s on s.value = p.presentation_id ");
             selectStatement.Append(" where s.application_id = '{0}' and p.presentation_id = s.value ");
             selectStatement.Append(" and s.active_ind = 1 and s.setting_cd = '{1}'");
 

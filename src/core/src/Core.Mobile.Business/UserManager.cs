@@ -44,7 +44,7 @@ namespace Core.Mobile.Business
         {
             var user = new User();
             await user.Read(userId, DBManager.GetDefaultDatabase());
-            return user != null && !string.IsNullOrEmpty(userId) && userId != Guid.Empty.ToString();
+            return user != null && !string.IsNullOrEmpty(user.UserId) && user.UserId != Guid.Empty.ToString();
         }
 
         public static async Task<bool> IsValidUser(string userName, String encryptedPassword)

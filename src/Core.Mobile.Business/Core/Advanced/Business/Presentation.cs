@@ -48,7 +48,7 @@ namespace Core.Mobile.Business
         public static async Task<Presentation> GetLatestPresentationVersionByApplicationViewTypeCd(CoreDatabase database, string applicationViewType)
         {
             StringBuilder sql = new StringBuilder();
-            sql.Append("SELECT * FROM presentation p ");
+            sql.Append("SELECT p.* FROM presentation p ");
             sql.Append(" INNER JOIN ApplicationView av ON av.plugin_presentation_id = p.presentation_id ");
             sql.Append(" WHERE av.application_view_type_cd = '{0}' and av.active_ind = 1 and p.active_ind = 1");
             sql.Append(" ORDER BY p.version desc LIMIT 1 ");
