@@ -202,6 +202,12 @@ namespace Core.Mobile.Business
 
         public async virtual Task Read(string folderId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+                Debug.Assert(coreDatabase != null, "coreDatabase != null");
+            }
+
             List<Folder> entities = await coreDatabase.AsyncConnection.QueryAsync<Folder>("Select * from Folder f where f.folder_id = ?",folderId);
 
             if (entities != null && entities.Count > 0)
