@@ -184,6 +184,12 @@ namespace Core.Mobile.Business
 
         public async virtual Task Read(string folderGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+                Debug.Assert(coreDatabase != null, "coreDatabase != null");
+            }
+
             List<FolderGroup> entities = await coreDatabase.AsyncConnection.QueryAsync<FolderGroup>("Select * from FolderGroup fg where fg.folder_group_id = ?",folderGroupId);
 
             if (entities != null && entities.Count > 0)
