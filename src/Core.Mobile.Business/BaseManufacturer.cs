@@ -161,6 +161,7 @@ namespace Core.Mobile.Business
 			};
 
             if (CreatedId == null) CreatedId = Guid.Empty.ToString();
+            if (CreatedDtTm == default(DateTime)) CreatedDtTm = DateTime.UtcNow;
 
             if (ModifiedDtTm == null) ModifiedDtTm = DateTime.UtcNow;
             if (ModifiedId == null) ModifiedId = Guid.Empty.ToString();
