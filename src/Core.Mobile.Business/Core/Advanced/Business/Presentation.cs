@@ -74,7 +74,7 @@ namespace Core.Mobile.Business
 
             sql.Append("SELECT m.* FROM Module m ");
             sql.Append(" WHERE m.active_ind = 1 and m.presentation_id = '{0}' ");
-            sql.Append(" ORDER BY m.created_dt_tm DESC LIMIT 1 ");
+            sql.Append(" ORDER BY m.sequence LIMIT 1 ");
 
             List<Module> lmoReturn = await new ModuleManager().ReadAll(String.Format(sql.ToString(), EscapeSqlValue(PresentationId)), database);
 
@@ -88,7 +88,7 @@ namespace Core.Mobile.Business
             sql.Append("select s.* from Slide s ");
             sql.Append(" where s.active_ind = 1 ");
             sql.Append(" and exists(select * from Module m where m.active_ind = 1 and m.module_id = s.module_id and m.presentation_id = '{0}')");
-            sql.Append(" order by s.created_dt_tm desc limit 1 ");
+            sql.Append(" order by (select m.sequence from Module m where m.module_id = s.module_id), s.sequence limit 1 ");
 
             List<Slide> lmoReturn = await new SlideManager().ReadAll(String.Format(sql.ToString(), EscapeSqlValue(PresentationId)), database);
 
