@@ -210,6 +210,11 @@ namespace Core.Mobile.Business
         public virtual async Task Read(string presentationVersionId,
             ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = await coreDatabase.AsyncConnection.QueryAsync<PresentationVersion>(
                 "Select * from PresentationVersion pv where pv.presentation_version_id = ?", presentationVersionId);
             if ((entities != null) && (entities.Count > 0))
