@@ -341,6 +341,10 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string shareableContentFulfillmentMethodId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = Core.Mobile.Common.DBManager.GetDefaultDatabase();
+            }
             var instances = await coreDatabase.AsyncConnection.QueryAsync<ShareableContentFulfillmentMethod>("Select * from ShareableContentFulfillmentMethod scfm where scfm.shareable_content_fulfillment_method_id = ?", shareableContentFulfillmentMethodId);
             if (instances != null && instances.Count > 0)
             {
