@@ -638,7 +638,7 @@ namespace Core.Mobile.Business
 
 			return setting.Value == null
 				? defaultVal
-					: Double.Parse(setting.Value);
+					: Double.Parse(setting.Value, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		private static string GetStringFromSetting(Setting setting)
