@@ -307,6 +307,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">Core database object. To be used with dependency injection where DB is not in sql.db file.</param>
 		public virtual async Task Read(string fulfillmentRequestParticipantId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var fulfillmentRequestParticipants = await coreDatabase.AsyncConnection.QueryAsync<FulfillmentRequestParticipant>("Select * from FulfillmentRequestParticipant frp where frp.fulfillment_request_participant_id = ?", fulfillmentRequestParticipantId);
 			if (fulfillmentRequestParticipants != null && fulfillmentRequestParticipants.Count > 0)
 			{
