@@ -210,6 +210,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string addressId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = 
                 await coreDatabase.AsyncConnection.QueryAsync<Address>("Select * from Address a where a.address_id = ?", 
                               addressId);

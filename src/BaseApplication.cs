@@ -210,6 +210,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string applicationId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = 
                 await coreDatabase.AsyncConnection.QueryAsync<Application>("Select * from Application a where a.application_id = ?", 
                               applicationId);

@@ -135,6 +135,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string applicationGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = 
                 await coreDatabase.AsyncConnection.QueryAsync<ApplicationGroup>("Select * from ApplicationGroup ag where ag.application_group_id = ?", 
                               applicationGroupId);

@@ -262,6 +262,11 @@ namespace Core.Mobile.Business
 
 		virtual public async Task Read(string entityDocumentId, ICoreDatabase coreDatabase)
 		{
+			if(coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var result = await coreDatabase.AsyncConnection.QueryAsync<EntityDocument>(
 				"Select * from EntityDocument ed where ed.entity_document_id = ?",
 				entityDocumentId);

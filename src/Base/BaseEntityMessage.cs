@@ -262,6 +262,11 @@ namespace Core.Mobile.Business
 
 		virtual public async Task Read(string entityMessageId, ICoreDatabase coreDatabase)
 		{
+			if(coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var result = await coreDatabase.AsyncConnection.QueryAsync<EntityMessage>(
 				"Select * from EntityMessage em where em.entity_message_id = ?",
 				entityMessageId);

@@ -274,6 +274,11 @@ namespace Core.Mobile.Business
 
 		virtual public async Task Read(string entityPropertyId, ICoreDatabase coreDatabase)
 		{
+			if(coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var result = await coreDatabase.AsyncConnection.QueryAsync<EntityProperty>(
 				"Select * from EntityProperty ep where ep.entity_property_id = ?",
 				entityPropertyId);

@@ -148,6 +148,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string codeValueId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<CodeValue> codeValues = await coreDatabase.AsyncConnection.QueryAsync<CodeValue>(@"Select * from CodeValue cv where cv.code_value_id = ?", codeValueId);
             if (codeValues != null && codeValues.Count > 0)
             {

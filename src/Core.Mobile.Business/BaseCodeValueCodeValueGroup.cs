@@ -123,6 +123,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string codeValueCodeValueGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<CodeValueCodeValueGroup> codeValueCodeValueGroups = await coreDatabase.AsyncConnection.QueryAsync<CodeValueCodeValueGroup>(@"Select * from CodeValueCodeValueGroup cvcvg where cvcvg.code_value_code_value_group_id = ?", codeValueCodeValueGroupId);
             if (codeValueCodeValueGroups != null && codeValueCodeValueGroups.Count > 0)
             {

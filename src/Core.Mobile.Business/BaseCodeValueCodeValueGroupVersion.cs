@@ -158,6 +158,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string codeValueCodeValueGroupVersionId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<CodeValueCodeValueGroupVersion> codeValueCodeValueGroupVersions = await coreDatabase.AsyncConnection.QueryAsync<CodeValueCodeValueGroupVersion>(@"Select * from CodeValueCodeValueGroupVersion cvcvgv where cvcvgv.code_value_code_value_group_version_id = ?", codeValueCodeValueGroupVersionId);
             if (codeValueCodeValueGroupVersions != null && codeValueCodeValueGroupVersions.Count > 0)
             {

@@ -130,6 +130,10 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string documentId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
 			var list = await coreDatabase.AsyncConnection.QueryAsync<Document>("Select * from Document d where d.document_id = ?", documentId);
 			if (list != null && list.Count > 0)
 			{

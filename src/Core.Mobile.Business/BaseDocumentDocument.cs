@@ -110,6 +110,10 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string documentDocumentId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
 			var list = await coreDatabase.AsyncConnection.QueryAsync<DocumentDocument>("Select * from DocumentDocument dd where dd.document_document_id = ?", documentDocumentId);
 			if (list != null && list.Count > 0)
 			{

@@ -134,6 +134,10 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string drugDrugInteractionId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
 			var list = await coreDatabase.AsyncConnection.QueryAsync<DrugDrugInteraction>("Select * from DrugDrugInteraction ddi where ddi.drug_drug_interaction_id = ?", drugDrugInteractionId);
 			if (list != null && list.Count > 0)
 			{

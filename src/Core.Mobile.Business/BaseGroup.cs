@@ -178,6 +178,7 @@ namespace Core.Mobile.Business
 
         public virtual async System.Threading.Tasks.Task Read(String groupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null) coreDatabase = DBManager.GetDefaultDatabase();
             List<Group> results =
                 await coreDatabase.AsyncConnection.QueryAsync<Group>(
                     @"Select * from 'Group' g where g.group_id = ?", groupId);

@@ -171,6 +171,7 @@ namespace Core.Mobile.Business
 
         public virtual async System.Threading.Tasks.Task Read(String groupGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null) coreDatabase = DBManager.GetDefaultDatabase();
             List<GroupGroup> results =
                 await coreDatabase.AsyncConnection.QueryAsync<GroupGroup>(
                     @"Select * from GroupGroup gg where gg.group_group_id = ?", groupGroupId);

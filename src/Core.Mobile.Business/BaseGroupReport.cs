@@ -171,6 +171,7 @@ namespace Core.Mobile.Business
 
         public virtual async System.Threading.Tasks.Task Read(String groupReportId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null) coreDatabase = DBManager.GetDefaultDatabase();
             List<GroupReport> results =
                 await coreDatabase.AsyncConnection.QueryAsync<GroupReport>(
                     @"Select * from GroupReport gr where gr.group_report_id = ?", groupReportId);

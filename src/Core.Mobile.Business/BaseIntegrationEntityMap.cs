@@ -97,6 +97,8 @@ public void Initialize(IntegrationEntityMap integrationEntityMap)
 }
 public virtual async Task Read(string integrationEntityMapId, ICoreDatabase coreDatabase)
 {
+    if (coreDatabase == null)
+        coreDatabase = DBManager.GetDefaultDatabase();
     var results = await coreDatabase.AsyncConnection.QueryAsync<IntegrationEntityMap>("Select * from IntegrationEntityMap iem where iem.integration_entity_map_id = ?", integrationEntityMapId);
     if (results != null && results.Count > 0)
         Initialize(results.FirstOrDefault());

@@ -79,6 +79,8 @@ public void Initialize(Invitation invitation)
 }
 public virtual async Task Read(string invitationId, ICoreDatabase coreDatabase)
 {
+    if (coreDatabase == null)
+        coreDatabase = DBManager.GetDefaultDatabase();
     var results = await coreDatabase.AsyncConnection.QueryAsync<Invitation>("Select * from Invitation i where i.invitation_id = ?", invitationId);
     if (results != null && results.Count > 0)
         Initialize(results.FirstOrDefault());

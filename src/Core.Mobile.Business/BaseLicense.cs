@@ -70,6 +70,8 @@ public void Initialize(License license)
 }
 public virtual async Task Read(string licenseId, ICoreDatabase coreDatabase)
 {
+    if (coreDatabase == null)
+        coreDatabase = DBManager.GetDefaultDatabase();
     var results = await coreDatabase.AsyncConnection.QueryAsync<License>("Select * from License l where l.license_id = ?", licenseId);
     if (results != null && results.Count > 0)
         Initialize(results.FirstOrDefault());

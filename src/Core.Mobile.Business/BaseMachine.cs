@@ -120,6 +120,10 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string machineId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) {
+				coreDatabase = DBManager.GetDefaultDatabase();
+			};
+
 			var zMachines = await coreDatabase.AsyncConnection.QueryAsync<Machine>("Select * from Machine m where m.machine_id = ?", machineId);
 
 			if (zMachines != null && zMachines.Count > 0) { 

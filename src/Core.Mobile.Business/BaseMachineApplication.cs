@@ -120,6 +120,10 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string machineApplicationId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) {
+				coreDatabase = DBManager.GetDefaultDatabase();
+			};
+
 			var zMachineApplications = await coreDatabase.AsyncConnection.QueryAsync<MachineApplication>("Select * from MachineApplication ma where ma.machine_application_id = ?", machineApplicationId);
 
 			if (zMachineApplications != null && zMachineApplications.Count > 0) { 

@@ -125,6 +125,10 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string manufacturerId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) {
+				coreDatabase = DBManager.GetDefaultDatabase();
+			};
+
 			var zManufacturers = await coreDatabase.AsyncConnection.QueryAsync<Manufacturer>("Select * from Manufacturer m where m.manufacturer_id = ?", manufacturerId);
 
 			if (zManufacturers != null && zManufacturers.Count > 0) { 

@@ -423,6 +423,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The database from which Measure is read</param>
 		public virtual async Task Read(string measureId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<Measure> list =  await coreDatabase.AsyncConnection.QueryAsync<Measure>("Select * from Measure m where m.measure_id = ?", measureId);
 
 			if (list != null && list.Count > 0)

@@ -294,6 +294,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The database from which MeasureActivity is read</param>
 		public virtual async Task Read(string measureActivityId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<MeasureActivity> list =  await coreDatabase.AsyncConnection.QueryAsync<MeasureActivity>("Select * from MeasureActivity ma where ma.measure_activity_id = ?", measureActivityId);
 
 			if (list != null && list.Count > 0)

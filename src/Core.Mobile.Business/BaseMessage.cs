@@ -324,6 +324,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The database from which Message is read</param>
 		public virtual async Task Read(string messageId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<Message> list =  await coreDatabase.AsyncConnection.QueryAsync<Message>("Select * from Message m where m.message_id = ?", messageId);
 
 			if (list != null && list.Count > 0)

@@ -141,6 +141,9 @@ namespace Core.Mobile.Business
 		
 		public virtual async Task Read(string programParticipantId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			List<ProgramParticipant> results = await coreDatabase.AsyncConnection.QueryAsync<ProgramParticipant>("Select * from ProgramParticipant pp " +
 							"where pp.program_participant_id = ?", 
 							programParticipantId);

@@ -106,6 +106,9 @@ namespace Core.Mobile.Business
 		
 		public virtual async Task Read(string providerSpecialtyId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			List<ProviderSpecialty> results = await coreDatabase.AsyncConnection.QueryAsync<ProviderSpecialty>("Select * from ProviderSpecialty ps " +
 							"where ps.provider_specialty_id = ?", 
 							providerSpecialtyId);

@@ -146,6 +146,9 @@ namespace Core.Mobile.Business
 		
 		public virtual async Task Read(string reminderId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			List<Reminder> results = await coreDatabase.AsyncConnection.QueryAsync<Reminder>("Select * from Reminder r " +
 							"where r.reminder_id = ?", 
 							reminderId);

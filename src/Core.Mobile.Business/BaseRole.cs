@@ -117,6 +117,8 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string roleId, ICoreDatabase coreDatabase)
 	    {
+	    	        coreDatabase = coreDatabase == null ? DBManager.GetDefaultDatabase() : coreDatabase;
+
 	    	        List<Role> dbEntities = await coreDatabase.AsyncConnection.QueryAsync<Role>("Select * from Role r where r.role_id = ?", roleId);
 	        if(dbEntities != null && dbEntities.Count > 0)
 	        {

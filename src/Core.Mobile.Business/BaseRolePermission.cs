@@ -112,6 +112,8 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string rolePermissionId, ICoreDatabase coreDatabase)
 	    {
+	    	        coreDatabase = coreDatabase == null ? DBManager.GetDefaultDatabase() : coreDatabase;
+
 	    	        List<RolePermission> dbEntities = await coreDatabase.AsyncConnection.QueryAsync<RolePermission>("Select * from RolePermission rp where rp.role_permission_id = ?", rolePermissionId);
 	        if(dbEntities != null && dbEntities.Count > 0)
 	        {

@@ -137,6 +137,8 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string sampleId, ICoreDatabase coreDatabase)
 	    {
+	    	        coreDatabase = coreDatabase == null ? DBManager.GetDefaultDatabase() : coreDatabase;
+
 	    	        List<Sample> dbEntities = await coreDatabase.AsyncConnection.QueryAsync<Sample>("Select * from Sample s where s.sample_id = ?", sampleId);
 	        if(dbEntities != null && dbEntities.Count > 0)
 	        {

@@ -130,6 +130,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string sectionId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<Section> results = await coreDatabase.AsyncConnection.QueryAsync<Section>("Select * from Section s where s.section_id = ?", sectionId);
             
             if (results != null && results.Count > 0)

@@ -140,6 +140,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string sectionItemId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<SectionItem> results = await coreDatabase.AsyncConnection.QueryAsync<SectionItem>("Select * from SectionItem si where si.section_item_id = ?", sectionItemId);
             
             if (results != null && results.Count > 0)

@@ -130,6 +130,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string sessionId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<Session> results = await coreDatabase.AsyncConnection.QueryAsync<Session>("Select * from Session s where s.session_id = ?", sessionId);
             
             if (results != null && results.Count > 0)

@@ -143,6 +143,10 @@ namespace Core.Mobile.Business
             string shareRequestItemEntityShareableContentId,
             ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             var results = await coreDatabase.AsyncConnection.QueryAsync<ShareRequestItemEntityShareableContent>(
                     "Select * from ShareRequestItemEntityShareableContent sriesc " +
                         "where sriesc.share_request_item_entity_shareable_content_id = ?",

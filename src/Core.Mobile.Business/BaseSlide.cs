@@ -198,6 +198,10 @@ namespace Core.Mobile.Business
             string slideId,
             ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             var results = await coreDatabase.AsyncConnection.QueryAsync<Slide>(
                     "Select * from Slide s " +
                         "where s.slide_id = ?",

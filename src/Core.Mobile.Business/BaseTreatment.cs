@@ -152,6 +152,9 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string treatmentId, ICoreDatabase coreDatabase) 
 		{
+			if(coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 
 			var treatments = await coreDatabase.AsyncConnection.QueryAsync<Treatment>("Select * from Treatment t where t.treatment_id = ?", treatmentId);
 			if (treatments != null && treatments.Count > 0)

@@ -127,6 +127,9 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string trialId, ICoreDatabase coreDatabase) 
 		{
+			if(coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 
 			var trials = await coreDatabase.AsyncConnection.QueryAsync<Trial>("Select * from Trial t where t.trial_id = ?", trialId);
 			if (trials != null && trials.Count > 0)

@@ -182,6 +182,9 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string userId, ICoreDatabase coreDatabase) 
 		{
+			if(coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 
 			var users = await coreDatabase.AsyncConnection.QueryAsync<User>("Select * from User u where u.user_id = ?", userId);
 			if (users != null && users.Count > 0)

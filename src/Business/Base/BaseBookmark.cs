@@ -179,6 +179,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string bookmarkId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = 
                 await coreDatabase.AsyncConnection.QueryAsync<Bookmark>("Select * from Bookmark b where b.bookmark_id = ?", 
                               bookmarkId);

@@ -144,6 +144,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string changeSetId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = 
                 await coreDatabase.AsyncConnection.QueryAsync<ChangeSet>("Select * from ChangeSet cs where cs.change_set_id = ?", 
                               changeSetId);

@@ -164,6 +164,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string changeSetDocumentId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = 
                 await coreDatabase.AsyncConnection.QueryAsync<ChangeSetDocument>("Select * from ChangeSetDocument csd where csd.change_set_document_id = ?", 
                               changeSetDocumentId);

@@ -162,6 +162,8 @@ namespace Core.Mobile.Business
 		/// </summary>
 		public virtual async Task Read(string clientId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) { coreDatabase = DBManager.GetDefaultDatabase(); }
+
 			var result = await coreDatabase.AsyncConnection.QueryAsync<Client>("Select * from Client c where c.client_id = ?", clientId);
 
 			if (result != null && result.Count > 0)

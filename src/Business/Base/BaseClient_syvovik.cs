@@ -162,6 +162,8 @@ namespace Core.Mobile.Business
 		/// </summary>
 		public virtual async Task Read(string clientSyvovikId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) { coreDatabase = DBManager.GetDefaultDatabase(); }
+
 			var result = await coreDatabase.AsyncConnection.QueryAsync<Client_syvovik>("Select * from Client_syvovik c_ where c_.client_syvovik_id = ?", clientSyvovikId);
 
 			if (result != null && result.Count > 0)

@@ -170,6 +170,8 @@ namespace Core.Mobile.Business
 		/// </summary>
 		public virtual async Task Read(string codeSetId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) { coreDatabase = DBManager.GetDefaultDatabase(); }
+
 			var result = await coreDatabase.AsyncConnection.QueryAsync<CodeSet>("Select * from CodeSet cs where cs.code_set_id = ?", codeSetId);
 
 			if (result != null && result.Count > 0)

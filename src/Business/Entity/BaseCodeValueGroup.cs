@@ -114,6 +114,11 @@ namespace Core.Mobile.Business
         }
         public virtual async Task Read(String codeValueGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var codeValueGroups = await coreDatabase.AsyncConnection.QueryAsync<CodeValueGroup>("Select * from CodeValueGroup cvg where cvg.code_value_group_id = ?", codeValueGroupId);
             if (codeValueGroups != null && codeValueGroups.Count > 0)
             {

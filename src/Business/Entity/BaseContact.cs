@@ -102,6 +102,11 @@ namespace Core.Mobile.Business
         }
         public virtual async Task Read(String contactId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var contacts = await coreDatabase.AsyncConnection.QueryAsync<Contact>("Select * from Contact c where c.contact_id = ?", contactId);
             if (contacts != null && contacts.Count > 0)
             {

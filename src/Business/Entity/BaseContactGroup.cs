@@ -102,6 +102,11 @@ namespace Core.Mobile.Business
         }
         public virtual async Task Read(String contactGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var contactGroups = await coreDatabase.AsyncConnection.QueryAsync<ContactGroup>("Select * from ContactGroup cg where cg.contact_group_id = ?", contactGroupId);
             if (contactGroups != null && contactGroups.Count > 0)
             {

@@ -329,6 +329,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The core database.</param>
 		public virtual async Task Read(String authenticationLogId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<AuthenticationLog> _authenticationLog = await coreDatabase.AsyncConnection.QueryAsync<AuthenticationLog>("Select * from AuthenticationLog al where al.authentication_log_id = ?", authenticationLogId);
 
 			if ((_authenticationLog != null) && (_authenticationLog.Count > 0))

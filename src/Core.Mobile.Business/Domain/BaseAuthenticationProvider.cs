@@ -385,6 +385,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The core database.</param>
 		public virtual async Task Read(String authenticationProviderId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<AuthenticationProvider> _authenticationProvider = await coreDatabase.AsyncConnection.QueryAsync<AuthenticationProvider>("Select * from AuthenticationProvider ap where ap.authentication_provider_id = ?", authenticationProviderId);
 
 			if ((_authenticationProvider != null) && (_authenticationProvider.Count > 0))

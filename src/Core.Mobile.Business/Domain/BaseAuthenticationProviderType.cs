@@ -304,6 +304,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The core database.</param>
 		public virtual async Task Read(String authenticationProviderTypeId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<AuthenticationProviderType> _authenticationProviderType = await coreDatabase.AsyncConnection.QueryAsync<AuthenticationProviderType>("Select * from AuthenticationProviderType apt where apt.authentication_provider_type_id = ?", authenticationProviderTypeId);
 
 			if ((_authenticationProviderType != null) && (_authenticationProviderType.Count > 0))

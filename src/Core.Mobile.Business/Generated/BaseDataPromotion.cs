@@ -96,6 +96,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string dataPromotionId, ICoreDatabase coreDatabase)
         {
+			if (coreDatabase == null)
+			{
+			    coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var query = await coreDatabase.AsyncConnection.QueryAsync<DataPromotion>("Select * from DataPromotion dp where dp.data_promotion_id = ?", dataPromotionId);
 			if (query != null && query.Count > 0)
 			{

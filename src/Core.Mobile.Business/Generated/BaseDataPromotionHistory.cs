@@ -104,6 +104,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string dataPromotionHistoryId, ICoreDatabase coreDatabase)
         {
+			if (coreDatabase == null)
+			{
+			    coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var query = await coreDatabase.AsyncConnection.QueryAsync<DataPromotionHistory>("Select * from DataPromotionHistory dph where dph.data_promotion_history_id = ?", dataPromotionHistoryId);
 			if (query != null && query.Count > 0)
 			{

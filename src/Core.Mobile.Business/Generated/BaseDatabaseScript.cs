@@ -104,6 +104,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string databaseScriptId, ICoreDatabase coreDatabase)
         {
+			if (coreDatabase == null)
+			{
+			    coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var query = await coreDatabase.AsyncConnection.QueryAsync<DatabaseScript>("Select * from DatabaseScript ds where ds.database_script_id = ?", databaseScriptId);
 			if (query != null && query.Count > 0)
 			{

@@ -235,6 +235,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string messageRecipientId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             string query = "Select * from MessageRecipient mr where mr.message_recipient_id = ?";
             var entities = await coreDatabase.AsyncConnection.QueryAsync<MessageRecipient>(query, messageRecipientId);
 

@@ -313,6 +313,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string messageTemplateId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             string query = "Select * from MessageTemplate mt where mt.message_template_id = ?";
             var entities = await coreDatabase.AsyncConnection.QueryAsync<MessageTemplate>(query, messageTemplateId);
 

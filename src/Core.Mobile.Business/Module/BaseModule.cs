@@ -248,6 +248,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string moduleId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             string query = "Select * from Module m where m.module_id = ?";
             var entities = await coreDatabase.AsyncConnection.QueryAsync<Module>(query, moduleId);
 

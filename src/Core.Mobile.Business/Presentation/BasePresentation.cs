@@ -473,6 +473,10 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The Core database.</param>
 		public virtual async Task Read(string presentationId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) {
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<Presentation> presentations = await coreDatabase.AsyncConnection.QueryAsync<Presentation>("Select * from Presentation p where p.presentation_id = ?", presentationId);
 			if (presentations != null && presentations.Count > 0) {
 				this.Initialize(presentations.FirstOrDefault());

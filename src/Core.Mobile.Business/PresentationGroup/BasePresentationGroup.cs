@@ -217,6 +217,10 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The Core database.</param>
 		public virtual async Task Read(string presentationGroupId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null) {
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<PresentationGroup> presentationGroups = await coreDatabase.AsyncConnection.QueryAsync<PresentationGroup>("Select * from PresentationGroup pg where pg.presentation_group_id = ?", presentationGroupId);
 			if (presentationGroups != null && presentationGroups.Count > 0) {
 				this.Initialize(presentationGroups.FirstOrDefault());

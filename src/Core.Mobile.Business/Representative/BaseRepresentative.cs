@@ -109,6 +109,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string representativeId, ICoreDatabase coreDatabase)
         {
+            if(coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<Representative> list = await coreDatabase.AsyncConnection.QueryAsync<Representative>("Select * from Representative r where r.representative_id = ?", representativeId);
             if(list != null && list.Count > 0)
             {

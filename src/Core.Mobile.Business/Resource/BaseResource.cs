@@ -125,6 +125,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string resourceId, ICoreDatabase coreDatabase)
         {
+            if(coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<Resource> list = await coreDatabase.AsyncConnection.QueryAsync<Resource>("Select * from Resource r where r.resource_id = ?", resourceId);
             if(list != null && list.Count > 0)
             {

@@ -133,6 +133,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string resourceVersionId, ICoreDatabase coreDatabase)
         {
+            if(coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<ResourceVersion> list = await coreDatabase.AsyncConnection.QueryAsync<ResourceVersion>("Select * from ResourceVersion rv where rv.resource_version_id = ?", resourceVersionId);
             if(list != null && list.Count > 0)
             {

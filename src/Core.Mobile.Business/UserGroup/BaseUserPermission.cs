@@ -139,6 +139,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string userPermissionId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var result = await coreDatabase.AsyncConnection
 				.QueryAsync<UserPermission>(@"Select * from UserPermission up where up.user_permission_id = ?", userPermissionId);
 			if (result != null && result.Count > 0)

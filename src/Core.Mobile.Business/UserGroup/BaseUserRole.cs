@@ -134,6 +134,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string userRoleId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var result = await coreDatabase.AsyncConnection
 				.QueryAsync<UserRole>(@"Select * from UserRole ur where ur.user_role_id = ?", userRoleId);
 			if (result != null && result.Count > 0)

@@ -260,6 +260,8 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string applicationUserId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase is null) { coreDatabase = DBManager.GetDefaultDatabase(); }
+
             var query = "Select * from ApplicationUser au where au.application_user_id = ?";
 
             var results = await coreDatabase.AsyncConnection.QueryAsync<ApplicationUser>(query, applicationUserId);

@@ -380,6 +380,8 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string applicationViewId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase is null) { coreDatabase = DBManager.GetDefaultDatabase(); }
+
             var query = "Select * from ApplicationView av where av.application_view_id = ?";
 
             var results = await coreDatabase.AsyncConnection.QueryAsync<ApplicationView>(query, applicationViewId);

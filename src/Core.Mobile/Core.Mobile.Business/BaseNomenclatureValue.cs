@@ -294,6 +294,11 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string nomenclatureValueId, ICoreDatabase coreDatabase)
 	    {
+	        if (coreDatabase == null)
+	        {
+	            coreDatabase = DBManager.GetDefaultDatabase();
+	        }
+
 	        var results = await coreDatabase.AsyncConnection.QueryAsync<NomenclatureValue>("Select * from NomenclatureValue nv where nv.nomenclature_value_id = ?" , nomenclatureValueId);
 	        if (results != null && results.Count > 0)
 	        {

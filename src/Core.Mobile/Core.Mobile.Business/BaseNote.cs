@@ -270,6 +270,11 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string noteId, ICoreDatabase coreDatabase)
 	    {
+	        if (coreDatabase == null)
+	        {
+	            coreDatabase = DBManager.GetDefaultDatabase();
+	        }
+
 	        var results = await coreDatabase.AsyncConnection.QueryAsync<Note>("Select * from Note n where n.note_id = ?" , noteId);
 	        if (results != null && results.Count > 0)
 	        {

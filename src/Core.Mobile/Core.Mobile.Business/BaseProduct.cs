@@ -146,6 +146,11 @@ namespace Core.Mobile.Business
         public virtual async Task Read(string productId,
             ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = await coreDatabase.AsyncConnection.QueryAsync<Product>(
                 "Select * from Product p where p.product_id = ?", productId);
             if ((entities != null) && (entities.Count > 0))

@@ -106,6 +106,11 @@ namespace Core.Mobile.Business
         public virtual async Task Read(string productGroupId,
             ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             var entities = await coreDatabase.AsyncConnection.QueryAsync<ProductGroup>(
                 "Select * from ProductGroup pg where pg.product_group_id = ?", productGroupId);
             if ((entities != null) && (entities.Count > 0))

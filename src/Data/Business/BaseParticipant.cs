@@ -251,6 +251,10 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string participantId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             List<Participant> results = await coreDatabase.AsyncConnection.QueryAsync<Participant>("Select * from Participant p where p.participant_id = ?", participantId);
             if(results != null && results.Count > 0)
             {

@@ -143,6 +143,10 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string participantShareRequestItemStatusId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             List<ParticipantShareRequestItemStatus> results = await coreDatabase.AsyncConnection.QueryAsync<ParticipantShareRequestItemStatus>("Select * from ParticipantShareRequestItemStatus psris where psris.participant_share_request_item_status_id = ?", participantShareRequestItemStatusId);
             if(results != null && results.Count > 0)
             {

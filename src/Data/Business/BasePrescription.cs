@@ -155,6 +155,10 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string prescriptionId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             List<Prescription> results = await coreDatabase.AsyncConnection.QueryAsync<Prescription>("Select * from Prescription p where p.prescription_id = ?", prescriptionId);
             if(results != null && results.Count > 0)
             {

@@ -166,6 +166,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string slideVersionId, ICoreDatabase coreDatabase )
 		{
+			if (coreDatabase == null) 
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var entities = await coreDatabase
 				.AsyncConnection
 				.QueryAsync<SlideVersion>("Select * from SlideVersion sv where sv.slide_version_id = ?", slideVersionId);

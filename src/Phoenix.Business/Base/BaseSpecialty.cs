@@ -126,6 +126,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string specialtyId, ICoreDatabase coreDatabase )
 		{
+			if (coreDatabase == null) 
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var entities = await coreDatabase
 				.AsyncConnection
 				.QueryAsync<Specialty>("Select * from Specialty s where s.specialty_id = ?", specialtyId);

@@ -122,6 +122,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(string symptomId, ICoreDatabase coreDatabase )
 		{
+			if (coreDatabase == null) 
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var entities = await coreDatabase
 				.AsyncConnection
 				.QueryAsync<Symptom>("Select * from Symptom s where s.symptom_id = ?", symptomId);

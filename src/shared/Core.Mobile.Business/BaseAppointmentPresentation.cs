@@ -127,6 +127,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read( string appointmentPresentationId, ICoreDatabase coreDatabase )
 		{
+			if( coreDatabase == null )
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var retVal = await coreDatabase.AsyncConnection.QueryAsync<AppointmentPresentation>("Select * from AppointmentPresentation ap where ap.appointment_presentation_id = ?", new object[]{ appointmentPresentationId });
 			if( retVal != null && retVal.Count > 0 )
 			{

@@ -134,6 +134,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read( string attestationStatementId, ICoreDatabase coreDatabase )
 		{
+			if( coreDatabase == null )
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var retVal = await coreDatabase.AsyncConnection.QueryAsync<AttestationStatement>("Select * from AttestationStatement ast where ast.attestation_statement_id = ?", new object[]{ attestationStatementId });
 			if( retVal != null && retVal.Count > 0 )
 			{

@@ -184,6 +184,12 @@ namespace Core.Mobile.Business
 
         public async virtual Task Read(string environmentId, ICoreDatabase coreDatabase)
         {
+            if(coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+                Debug.Assert(coreDatabase != null, "coreDatabase != null");
+            }
+
             List<Environment> entities = await coreDatabase.AsyncConnection.QueryAsync<Environment>("Select * from Environment e where e.environment_id = ?",environmentId);
 
             if (entities != null && entities.Count > 0)

@@ -184,6 +184,12 @@ namespace Core.Mobile.Business
 
         public async virtual Task Read(string extensionGroupId, ICoreDatabase coreDatabase)
         {
+            if(coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+                Debug.Assert(coreDatabase != null, "coreDatabase != null");
+            }
+
             List<ExtensionGroup> entities = await coreDatabase.AsyncConnection.QueryAsync<ExtensionGroup>("Select * from ExtensionGroup eg where eg.extension_group_id = ?",extensionGroupId);
 
             if (entities != null && entities.Count > 0)

@@ -210,6 +210,9 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string sampleLimitId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+                coreDatabase = DBManager.GetDefaultDatabase();
+
             List<SampleLimit> entities = await coreDatabase.AsyncConnection.QueryAsync<SampleLimit>("Select * from SampleLimit sl where sl.sample_limit_id = ?", sampleLimitId);
 
             if (entities != null && entities.Count > 0)

@@ -146,6 +146,9 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string sampleRequestId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+                coreDatabase = DBManager.GetDefaultDatabase();
+
             List<SampleRequest> entities = await coreDatabase.AsyncConnection.QueryAsync<SampleRequest>("Select * from SampleRequest sr where sr.sample_request_id = ?", sampleRequestId);
 
             if (entities != null && entities.Count > 0)

@@ -170,6 +170,9 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string sampleRequestItemId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+                coreDatabase = DBManager.GetDefaultDatabase();
+
             List<SampleRequestItem> entities = await coreDatabase.AsyncConnection.QueryAsync<SampleRequestItem>("Select * from SampleRequestItem sri where sri.sample_request_item_id = ?", sampleRequestItemId);
 
             if (entities != null && entities.Count > 0)

@@ -237,6 +237,10 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string userAgentId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             List<UserAgent> userAgents = await coreDatabase.AsyncConnection.QueryAsync<UserAgent>("Select * from UserAgent ua where ua.user_agent_id = ?", userAgentId);
             if (userAgents != null && userAgents.Count > 0)
             {

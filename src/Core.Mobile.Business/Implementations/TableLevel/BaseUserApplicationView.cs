@@ -137,6 +137,10 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string userApplicationViewId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             List<UserApplicationView> userApplicationViews = await coreDatabase.AsyncConnection.QueryAsync<UserApplicationView>("Select * from UserApplicationView uav where uav.user_application_view_id = ?", userApplicationViewId);
             if (userApplicationViews != null && userApplicationViews.Count > 0)
             {

@@ -132,6 +132,10 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string userGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
             List<UserGroup> userGroups = await coreDatabase.AsyncConnection.QueryAsync<UserGroup>("Select * from UserGroup ug where ug.user_group_id = ?", userGroupId);
             if (userGroups != null && userGroups.Count > 0)
             {

@@ -187,6 +187,9 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The coredatabase to read a ProductPresentation</param>
 		public virtual async Task Read(string productPresentationId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			var records = await coreDatabase.AsyncConnection.QueryAsync<ProductPresentation>("Select * from ProductPresentation pp where pp.product_presentation_id = ?", productPresentationId);
 			if (records != null && records.Count > 0)
 			{

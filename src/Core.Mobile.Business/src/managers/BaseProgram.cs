@@ -195,6 +195,9 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">The coredatabase to read a Program</param>
 		public virtual async Task Read(string programId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			var records = await coreDatabase.AsyncConnection.QueryAsync<Program>("Select * from Program p where p.program_id = ?", programId);
 			if (records != null && records.Count > 0)
 			{

@@ -189,6 +189,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(String appointmentId, ICoreDatabase coreDatabase)
         {
+			if(coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<Appointment> appointmentList = await coreDatabase.AsyncConnection.QueryAsync<Appointment>("Select * from Appointment a where a.appointment_id = ?", appointmentId);
             if (appointmentList != null && appointmentList.Count > 0)
             {

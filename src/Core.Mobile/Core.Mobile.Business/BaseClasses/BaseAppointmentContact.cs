@@ -133,6 +133,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(String appointmentContactId, ICoreDatabase coreDatabase)
         {
+			if(coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<AppointmentContact> appointmentContactList = await coreDatabase.AsyncConnection.QueryAsync<AppointmentContact>("Select * from AppointmentContact ac where ac.appointment_contact_id = ?", appointmentContactId);
             if (appointmentContactList != null && appointmentContactList.Count > 0)
             {

@@ -137,6 +137,11 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read(String appointmentParticipantId, ICoreDatabase coreDatabase)
         {
+			if(coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			List<AppointmentParticipant> appointmentParticipantList = await coreDatabase.AsyncConnection.QueryAsync<AppointmentParticipant>("Select * from AppointmentParticipant ap where ap.appointment_participant_id = ?", appointmentParticipantId);
             if (appointmentParticipantList != null && appointmentParticipantList.Count > 0)
             {

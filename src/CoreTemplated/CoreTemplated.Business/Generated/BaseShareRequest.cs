@@ -162,6 +162,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string shareRequestId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<ShareRequest> queryResults = await coreDatabase.AsyncConnection.QueryAsync<ShareRequest>("Select * from ShareRequest sr where sr.share_request_id = ?", shareRequestId);
             if (queryResults != null && queryResults.Count > 0)
             {

@@ -216,6 +216,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string shareRequestItemId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<ShareRequestItem> queryResults = await coreDatabase.AsyncConnection.QueryAsync<ShareRequestItem>("Select * from ShareRequestItem sri where sri.share_request_item_id = ?", shareRequestItemId);
             if (queryResults != null && queryResults.Count > 0)
             {

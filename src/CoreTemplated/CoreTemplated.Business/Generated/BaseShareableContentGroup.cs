@@ -171,6 +171,11 @@ namespace Core.Mobile.Business
 
         public virtual async Task Read(string shareableContentGroupId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = DBManager.GetDefaultDatabase();
+            }
+
             List<ShareableContentGroup> queryResults = await coreDatabase.AsyncConnection.QueryAsync<ShareableContentGroup>("Select * from ShareableContentGroup scg where scg.shareable_content_group_id = ?", shareableContentGroupId);
             if (queryResults != null && queryResults.Count > 0)
             {

@@ -173,6 +173,11 @@ namespace Core.Mobile.Business
 		
 		public virtual async Task Read(string dataPromotionQueryId, ICoreDatabase coreDatabase)
 		{
+			 if (coreDatabase == null)
+			 {
+			 	coreDatabase = DBManager.GetDefaultDatabase();
+			 } 
+
 			 var dataPromotionQuery = await coreDatabase.AsyncConnection.QueryAsync<DataPromotionQuery>(
 				"Select * from DataPromotionQuery dpq where dpq.data_promotion_query_id = ?",
 				dataPromotionQueryId);

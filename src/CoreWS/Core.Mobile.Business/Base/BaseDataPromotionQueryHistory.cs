@@ -181,6 +181,11 @@ namespace Core.Mobile.Business
 		
 		public virtual async Task Read(string dataPromotionQueryHistoryId, ICoreDatabase coreDatabase)
 		{
+			 if (coreDatabase == null)
+			 {
+			 	coreDatabase = DBManager.GetDefaultDatabase();
+			 } 
+
 			 var dataPromotionQueryHistory = await coreDatabase.AsyncConnection.QueryAsync<DataPromotionQueryHistory>(
 				"Select * from DataPromotionQueryHistory dpqh where dpqh.data_promotion_query_history_id = ?",
 				dataPromotionQueryHistoryId);

@@ -165,6 +165,11 @@ namespace Core.Mobile.Business
 		
 		public virtual async Task Read(string diagnosisId, ICoreDatabase coreDatabase)
 		{
+			 if (coreDatabase == null)
+			 {
+			 	coreDatabase = DBManager.GetDefaultDatabase();
+			 } 
+
 			 var diagnosis = await coreDatabase.AsyncConnection.QueryAsync<Diagnosis>(
 				"Select * from Diagnosis d where d.diagnosis_id = ?",
 				diagnosisId);

@@ -460,6 +460,11 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string settingId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = Core.Mobile.Common.DBManager.GetDefaultDatabase();
+            }
+
             var instances = await coreDatabase.AsyncConnection.QueryAsync<Setting>("Select * from Setting s where s.setting_id = ?", settingId);
             if (instances != null && instances.Count > 0)
             {

@@ -511,6 +511,11 @@ namespace Core.Mobile.Business
         /// </summary>
         public virtual async Task Read(string shareableContentId, ICoreDatabase coreDatabase)
         {
+            if (coreDatabase == null)
+            {
+                coreDatabase = Core.Mobile.Common.DBManager.GetDefaultDatabase();
+            }
+
             var instances = await coreDatabase.AsyncConnection.QueryAsync<ShareableContent>("Select * from ShareableContent sc where sc.shareable_content_id = ?", shareableContentId);
             if (instances != null && instances.Count > 0)
             {

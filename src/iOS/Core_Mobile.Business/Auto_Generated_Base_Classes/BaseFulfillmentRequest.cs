@@ -331,6 +331,11 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">Core database object. To be used with dependency injection where DB is not in sql.db file.</param>
 		public virtual async Task Read(string fulfillmentRequestId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var fulfillmentRequests = await coreDatabase.AsyncConnection.QueryAsync<FulfillmentRequest>("Select * from FulfillmentRequest fr where fr.fulfillment_request_id = ?", fulfillmentRequestId);
 			if (fulfillmentRequests != null && fulfillmentRequests.Count > 0)
 			{

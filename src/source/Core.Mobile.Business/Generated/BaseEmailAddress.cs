@@ -266,6 +266,11 @@ EmailAddress = null;
 		/// <param name="emailAddressId">Email address identifier</param>
 		/// <param name="coreDatabase">The CoreDatabase used for the connection</param>
 		public virtual async Task Read(string emailAddressId, ICoreDatabase coreDatabase) {
+			if(coreDatabase == null) {
+				// get the default connection
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var results = await coreDatabase.AsyncConnection.QueryAsync<EmailAddress>("Select * from " + "EmailAddress" + " ea where ea.email_address_id = ?", emailAddressId);
 			if (results != null && results.Count > 0) {
 				Initialize(results.FirstOrDefault());

@@ -326,6 +326,11 @@ namespace Core.Mobile.Business
 		/// <param name="entityActionId">Entity action identifier</param>
 		/// <param name="coreDatabase">The CoreDatabase used for the connection</param>
 		public virtual async Task Read(string entityActionId, ICoreDatabase coreDatabase) {
+			if(coreDatabase == null) {
+				// get the default connection
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var results = await coreDatabase.AsyncConnection.QueryAsync<EntityAction>("Select * from " + "EntityAction" + " ea where ea.entity_action_id = ?", entityActionId);
 			if (results != null && results.Count > 0) {
 				Initialize(results.FirstOrDefault());

@@ -278,6 +278,11 @@ namespace Core.Mobile.Business
 		/// <param name="entityCodeValueId">Entity code value identifier</param>
 		/// <param name="coreDatabase">The CoreDatabase used for the connection</param>
 		public virtual async Task Read(string entityCodeValueId, ICoreDatabase coreDatabase) {
+			if(coreDatabase == null) {
+				// get the default connection
+				coreDatabase = DBManager.GetDefaultDatabase();
+			}
+
 			var results = await coreDatabase.AsyncConnection.QueryAsync<EntityCodeValue>("Select * from " + "EntityCodeValue" + " ecv where ecv.entity_code_value_id = ?", entityCodeValueId);
 			if (results != null && results.Count > 0) {
 				Initialize(results.FirstOrDefault());

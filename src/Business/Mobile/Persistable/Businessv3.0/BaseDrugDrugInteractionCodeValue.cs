@@ -158,6 +158,11 @@ namespace  Core.Mobile.Business
 
 		public virtual async Task Read(string drugDrugInteractionCodeValueId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase ();
+			}
+
 			var l = await coreDatabase.AsyncConnection.QueryAsync<DrugDrugInteractionCodeValue> ("Select * from DrugDrugInteractionCodeValue ddicv where ddicv.drug_drug_interaction_code_value_id = ?", drugDrugInteractionCodeValueId);
 
 			if (l != null && l.Count > 0)

@@ -158,6 +158,11 @@ namespace  Core.Mobile.Business
 
 		public virtual async Task Read(string drugDrugInteractionGroupId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+			{
+				coreDatabase = DBManager.GetDefaultDatabase ();
+			}
+
 			var l = await coreDatabase.AsyncConnection.QueryAsync<DrugDrugInteractionGroup> ("Select * from DrugDrugInteractionGroup ddig where ddig.drug_drug_interaction_group_id = ?", drugDrugInteractionGroupId);
 
 			if (l != null && l.Count > 0)

@@ -213,6 +213,11 @@ namespace Core.Mobile.Business
 		/// </summary>
 			public virtual async Task Read(string cultureId, ICoreDatabase coreDatabase)
 		{
+					if (coreDatabase == null)
+					{
+						coreDatabase = DBManager.GetDefaultDatabase();
+					}
+
 					var data = await coreDatabase.AsyncConnection.QueryAsync<Culture>("Select * from Culture c where c.culture_id = ?", cultureId); 
 					if (data != null && data.Count > 0)
 					{

@@ -240,6 +240,11 @@ namespace Core.Mobile.Business
 		/// </summary>
 			public virtual async Task Read(string databaseId, ICoreDatabase coreDatabase)
 		{
+					if (coreDatabase == null)
+					{
+						coreDatabase = DBManager.GetDefaultDatabase();
+					}
+
 					var data = await coreDatabase.AsyncConnection.QueryAsync<Database>("Select * from Database d where d.database_id = ?", databaseId); 
 					if (data != null && data.Count > 0)
 					{

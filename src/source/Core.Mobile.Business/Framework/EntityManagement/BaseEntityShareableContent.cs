@@ -134,6 +134,9 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read (string entityShareableContentId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			var list = await coreDatabase.AsyncConnection.QueryAsync<EntityShareableContent> ("Select * from EntityShareableContent esc where esc.entity_shareable_content_id = ?", entityShareableContentId);
 
 			if (list != null && list.Count > 0)

@@ -124,6 +124,9 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read (string entityTagId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			var list = await coreDatabase.AsyncConnection.QueryAsync<EntityTag> ("Select * from EntityTag et where et.entity_tag_id = ?", entityTagId);
 
 			if (list != null && list.Count > 0)

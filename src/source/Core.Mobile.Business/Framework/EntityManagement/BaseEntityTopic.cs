@@ -124,6 +124,9 @@ namespace Core.Mobile.Business
 
 		public virtual async Task Read (string entityTopicId, ICoreDatabase coreDatabase)
 		{
+			if (coreDatabase == null)
+				coreDatabase = DBManager.GetDefaultDatabase();
+
 			var list = await coreDatabase.AsyncConnection.QueryAsync<EntityTopic> ("Select * from EntityTopic et where et.entity_topic_id = ?", entityTopicId);
 
 			if (list != null && list.Count > 0)

@@ -150,6 +150,10 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">Core database.</param>
 		public virtual async Task Read (string applicationPresentationId, ICoreDatabase coreDatabase)
 		{								
+    		if (coreDatabase == null) {
+    			coreDatabase = DBManager.GetDefaultDatabase ();
+    		}
+
     		List<ApplicationPresentation> retvals = await coreDatabase.AsyncConnection.QueryAsync<ApplicationPresentation>("Select * from ApplicationPresentation ap where ap.application_presentation_id = ?", applicationPresentationId);			
 			
 			if (retvals != null && retvals.Count > 0) {

@@ -168,6 +168,10 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">Core database.</param>
 		public virtual async Task Read (string applicationSaleId, ICoreDatabase coreDatabase)
 		{								
+    		if (coreDatabase == null) {
+    			coreDatabase = DBManager.GetDefaultDatabase ();
+    		}
+
     		List<ApplicationSale> retvals = await coreDatabase.AsyncConnection.QueryAsync<ApplicationSale>("Select * from ApplicationSale s where s.application_sale_id = ?", applicationSaleId);			
 			
 			if (retvals != null && retvals.Count > 0) {

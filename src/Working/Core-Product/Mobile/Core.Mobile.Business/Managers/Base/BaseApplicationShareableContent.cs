@@ -150,6 +150,10 @@ namespace Core.Mobile.Business
 		/// <param name="coreDatabase">Core database.</param>
 		public virtual async Task Read (string applicationShareableContentId, ICoreDatabase coreDatabase)
 		{								
+    		if (coreDatabase == null) {
+    			coreDatabase = DBManager.GetDefaultDatabase ();
+    		}
+
     		List<ApplicationShareableContent> retvals = await coreDatabase.AsyncConnection.QueryAsync<ApplicationShareableContent>("Select * from ApplicationShareableContent asc where asc.application_shareable_content_id = ?", applicationShareableContentId);			
 			
 			if (retvals != null && retvals.Count > 0) {
