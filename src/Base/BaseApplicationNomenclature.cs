@@ -334,6 +334,11 @@ namespace Core.Mobile.Business
                 coreDatabase = DBManager.GetDefaultDatabase();
             }
 
+            if (this.CreatedDtTm == DateTime.MinValue)
+            {
+                this.CreatedDtTm = DateTime.UtcNow;
+            }
+
             if (this.CreatedId == null)
             {
                 this.CreatedId = Guid.Empty.ToString();

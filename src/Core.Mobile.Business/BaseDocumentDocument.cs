@@ -137,6 +137,10 @@ namespace Core.Mobile.Business
 			{
 				coreDatabase = DBManager.GetDefaultDatabase();
 			}
+            if (this.CreatedDtTm == DateTime.MinValue)
+			{
+				this.CreatedDtTm = DateTime.UtcNow;
+			}
             if (this.CreatedId == null)
 			{
 				this.CreatedId = Guid.Empty.ToString();

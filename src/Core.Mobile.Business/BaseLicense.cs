@@ -82,6 +82,8 @@ public virtual async Task < bool > Save(ICoreDatabase coreDatabase)
 {
     if (coreDatabase == null)
         coreDatabase = DBManager.GetDefaultDatabase();
+    if (CreatedDtTm == default(DateTime))
+    { CreatedDtTm = DateTime.UtcNow; };
     if (CreatedId == null)
     { CreatedId = Guid.Empty.ToString(); };
     if (ModifiedDtTm == null)

@@ -159,6 +159,11 @@ namespace Core.Mobile.Business
     		coreDatabase = coreDatabase == null ? DBManager.GetDefaultDatabase() : coreDatabase;
 
 			DateTime now = DateTime.UtcNow;
+			if(this.CreatedDtTm == DateTime.MinValue) 
+			{
+				this.CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if(this.CreatedId == null) 
 			{
 				this.CreatedId = Guid.Empty.ToString();

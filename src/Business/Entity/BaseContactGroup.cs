@@ -128,6 +128,11 @@ namespace Core.Mobile.Business
                 coreDatabase = DBManager.GetDefaultDatabase();
             }
 
+            if (this.CreatedDtTm == default(System.DateTime))
+            {
+                this.CreatedDtTm = DateTime.UtcNow;
+            }
+
             if (this.CreatedId == null)
             {
                 this.CreatedId = Guid.Empty.ToString();

@@ -374,6 +374,11 @@ namespace Core.Mobile.Business
 				coreDatabase = DBManager.GetDefaultDatabase();
 			}
 
+			if ((CreatedDtTm == default(DateTime)))
+			{
+				CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if ((CreatedId == null))
 			{
 				CreatedId = Guid.Empty.ToString();

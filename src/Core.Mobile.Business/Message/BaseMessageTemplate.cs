@@ -344,6 +344,10 @@ namespace Core.Mobile.Business
                 coreDatabase = DBManager.GetDefaultDatabase();
             }
 
+            if (this.CreatedDtTm == default(DateTime))
+            {
+                this.CreatedDtTm = DateTime.UtcNow;
+            }
             if (this.CreatedId == null)
             {
                 this.CreatedId = Guid.Empty.ToString();

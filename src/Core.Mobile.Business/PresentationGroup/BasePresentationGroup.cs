@@ -261,6 +261,10 @@ namespace Core.Mobile.Business
 			}
 
 			// Add in an empty string reference if nothing is specified
+			if (this.CreatedDtTm == default(DateTime)) {
+				this.CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if (this.CreatedId == null) {
 				this.CreatedId = Guid.Empty.ToString();
 			}

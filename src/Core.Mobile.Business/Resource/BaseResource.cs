@@ -155,6 +155,7 @@ namespace Core.Mobile.Business
                 coreDatabase = DBManager.GetDefaultDatabase();
             }
             
+                if(CreatedDtTm == default(DateTime)) CreatedDtTm = DateTime.UtcNow;
                 if(CreatedId == null) CreatedId = Guid.Empty.ToString();
                 if(ModifiedDtTm == null) ModifiedDtTm = DateTime.UtcNow;
                 if(ModifiedId == null) ModifiedId = Guid.Empty.ToString();

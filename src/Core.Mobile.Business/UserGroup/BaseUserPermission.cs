@@ -181,6 +181,10 @@ namespace Core.Mobile.Business
 				coreDatabase = DBManager.GetDefaultDatabase();
 			}
 
+			if (CreatedDtTm == default(DateTime))
+			{
+				CreatedDtTm = DateTime.UtcNow;
+			}
 			if (CreatedId == null)
 			{
 				CreatedId = Guid.Empty.ToString();

@@ -288,6 +288,7 @@ namespace Core.Mobile.Business
             if (coreDatabase is null) { coreDatabase = DBManager.GetDefaultDatabase(); }
 
             // Set the Created and Modified values if not already provided.
+            if (CreatedDtTm == DateTime.MinValue) { CreatedDtTm = DateTime.UtcNow; }
             if (CreatedId == null) { CreatedId = Guid.Empty.ToString(); }
             if (ModifiedDtTm == null)
             {

@@ -279,6 +279,10 @@ namespace Core.Mobile.Business
             {
                 coreDatabase = DBManager.GetDefaultDatabase();
             }
+            if (CreatedDtTm == default(System.DateTime))
+            {
+                    CreatedDtTm = DateTime.UtcNow;
+            }
             if (CreatedId == null)
             {
                     CreatedId = Guid.Empty.ToString();

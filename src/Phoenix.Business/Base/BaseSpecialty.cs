@@ -159,6 +159,11 @@ namespace Core.Mobile.Business
 				coreDatabase = DBManager.GetDefaultDatabase();
 			}
 
+			if (CreatedDtTm == default(DateTime))
+			{
+				CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if (CreatedId == null)
 			{
 				CreatedId = System.Guid.Empty.ToString();

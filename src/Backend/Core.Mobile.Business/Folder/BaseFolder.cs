@@ -250,6 +250,11 @@ namespace Core.Mobile.Business
                 Debug.Assert(coreDatabase != null, "coreDatabase != null");
             }
 
+            if (this.CreatedDtTm == default(DateTime))
+            {
+                this.CreatedDtTm = DateTime.UtcNow;
+            }
+
             if (this.CreatedId == null)
             {
                 this.CreatedId = Guid.Empty.ToString();

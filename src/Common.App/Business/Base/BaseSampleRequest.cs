@@ -181,6 +181,9 @@ namespace Core.Mobile.Business
             if (coreDatabase == null)
                 coreDatabase = DBManager.GetDefaultDatabase();
 
+            if (CreatedDtTm == DateTime.MinValue)
+                CreatedDtTm = DateTime.UtcNow;
+
             if (CreatedId == null)
                 CreatedId = Guid.Empty.ToString();
 

@@ -207,6 +207,9 @@ namespace Core.Mobile.Business
 				coreDatabase = DBManager.GetDefaultDatabase();
 			} 
 
+			if(CreatedDtTm == DateTime.MinValue)
+			    CreatedDtTm = DateTime.UtcNow;
+
 			if(CreatedId == null)
 			    CreatedId = Guid.Empty.ToString();
 			

@@ -550,6 +550,11 @@ namespace Core.Mobile.Business
                 coreDatabase = Core.Mobile.Common.DBManager.GetDefaultDatabase();
             }
 
+            if (CreatedDtTm == DateTime.MinValue)
+            {
+                CreatedDtTm = DateTime.UtcNow;
+            }
+
             if (CreatedId == null)
             {
                 CreatedId = System.Guid.Empty.ToString();

@@ -357,6 +357,11 @@ namespace Core.Mobile.Business
 				coreDatabase = DBManager.GetDefaultDatabase();
 			}
 
+			if (CreatedDtTm == DateTime.MinValue)
+			{
+				CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if (CreatedId == null)
 			{
 				CreatedId = Guid.Empty.ToString();

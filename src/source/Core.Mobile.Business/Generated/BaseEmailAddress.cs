@@ -308,6 +308,10 @@ EmailAddress = null;
 			}
 			
 			// assign created ID is not set
+			if(CreatedDtTm == default(DateTime)) {
+				CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if(CreatedId == null) {
 				CreatedId = Guid.Empty.ToString();
 			}

@@ -368,6 +368,10 @@ namespace Core.Mobile.Business
 			}
 			
 			// assign created ID is not set
+			if(CreatedDtTm == default(DateTime)) {
+				CreatedDtTm = DateTime.UtcNow;
+			}
+
 			if(CreatedId == null) {
 				CreatedId = Guid.Empty.ToString();
 			}

@@ -279,6 +279,9 @@ namespace Core.Mobile.Business
 			}
 			
 
+			if (CreatedDtTm == DateTime.MinValue)
+				CreatedDtTm = DateTime.UtcNow;
+
 			if (CreatedId == null)
 				CreatedId = Guid.Empty.ToString();
 

@@ -157,6 +157,9 @@ namespace Core.Mobile.Business
 			if (coreDatabase == null)
 				coreDatabase = DBManager.GetDefaultDatabase();
 
+			if (CreatedDtTm == default (DateTime))
+				CreatedDtTm = DateTime.UtcNow;
+
 			if (CreatedId == null)
 				CreatedId = Guid.Empty.ToString();
 
