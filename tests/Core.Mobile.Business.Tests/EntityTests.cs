@@ -42,7 +42,9 @@ namespace Core.Mobile.Business.Tests
             var entity = Activator.CreateInstance(type, id);
 
             Assert.True((bool)await Call(entity, "Create", database));
-            Assert.Equal(id, (await Read(type, id, database)).Id);
+            var created = await Read(type, id, null);
+            Assert.Equal(id, created.Id);
+            Assert.NotEqual(default(DateTime), created.CreatedDtTm);
 
             type.GetProperty("ModifiedId").SetValue(entity, "changed");
             Assert.True((bool)await Call(entity, "Update", database));

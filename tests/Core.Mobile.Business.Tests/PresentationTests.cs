@@ -35,8 +35,13 @@ namespace Core.Mobile.Business.Tests
             Assert.Equal(id, (await Presentation.GetLatestPresentationVersionByPresentationId(database, id)).PresentationId);
             Assert.Equal("Cardiology", (await Presentation.Read(database, id, 3)).Name);
             Assert.Null(await Presentation.Read(database, id, 4));
+            var laterModule = new Module { PresentationId = id, Sequence = 2, CreatedDtTm = DateTime.UtcNow.AddDays(1) };
+            await laterModule.Create(database);
+            await new Slide { ModuleId = laterModule.ModuleId, Sequence = 1, CreatedDtTm = DateTime.UtcNow.AddDays(1) }.Create(database);
             Assert.Equal(id, (await presentation.FirstModule(database)).PresentationId);
+            Assert.Equal((short)1, (await presentation.FirstModule(database)).Sequence);
             Assert.Equal((short)1, (await presentation.FirstSlide(database)).Sequence);
+            Assert.NotEqual(laterModule.ModuleId, (await presentation.FirstSlide(database)).ModuleId);
             Assert.Equal(Path.Combine("/base", id.ToUpper() + "-3", "index.html"), await presentation.PresentationStartPageFilePath(database, "/base"));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using Core.Mobile.Business.Constants;
 using Core.Mobile.Common;
@@ -65,7 +66,7 @@ namespace Core.Mobile.Business.Tests
             Assert.Equal(Common.Constants.VALUE_DEFAULT_BG_SYNC_TIME, await SettingManager.GetBackgroundSyncInterval());
             Assert.Equal(0, await SettingManager.GetMaxPresentationDownloadSizeForCellular(1024));
 
-            await Save(Setting.SESSION_TIMEOUT_INTERVAL, "60000");
+            var timeout = await Save(Setting.SESSION_TIMEOUT_INTERVAL, "60000");
             await Save(Setting.BACKGROUND_SYNC_INTERVAL, "600000");
             await Save(Setting.MAXIMUM_PRESENTATION_DOWNLOAD_SIZE_FOR_CELLULAR, "5");
             var inactivity = await Save(Setting.BACKGROUND_SYNC_USER_INACTIVITY_INTERVAL, "300000");
@@ -79,6 +80,19 @@ namespace Core.Mobile.Business.Tests
                 inactivity.Value = outOfBounds;
                 await inactivity.Update(null);
                 Assert.Equal(Common.Constants.VALUE_DEFAULT_BG_SYNC_USER_INACTIVITY_TIME, await SettingManager.GetBackgroundSyncUserInactivityInterval());
+            }
+
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                timeout.Value = "1.5";
+                await timeout.Update(null);
+                Assert.Equal(1.5, await SettingManager.getSessionTimeoutInterval());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
             }
         }
 
