@@ -38,10 +38,12 @@ namespace Core.Mobile.Business.Tests
             var laterModule = new Module { PresentationId = id, Sequence = 2, CreatedDtTm = DateTime.UtcNow.AddDays(1) };
             await laterModule.Create(database);
             await new Slide { ModuleId = laterModule.ModuleId, Sequence = 1, CreatedDtTm = DateTime.UtcNow.AddDays(1) }.Create(database);
-            Assert.Equal(id, (await presentation.FirstModule(database)).PresentationId);
-            Assert.Equal((short)1, (await presentation.FirstModule(database)).Sequence);
-            Assert.Equal((short)1, (await presentation.FirstSlide(database)).Sequence);
-            Assert.NotEqual(laterModule.ModuleId, (await presentation.FirstSlide(database)).ModuleId);
+            var firstModule = await presentation.FirstModule(database);
+            var firstSlide = await presentation.FirstSlide(database);
+            Assert.Equal(id, firstModule.PresentationId);
+            Assert.Equal((short)1, firstModule.Sequence);
+            Assert.Equal((short)1, firstSlide.Sequence);
+            Assert.NotEqual(laterModule.ModuleId, firstSlide.ModuleId);
             Assert.Equal(Path.Combine("/base", id.ToUpper() + "-3", "index.html"), await presentation.PresentationStartPageFilePath(database, "/base"));
         }
 
